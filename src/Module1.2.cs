@@ -1,0 +1,1210 @@
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+	internal unsafe static point* avm(std.hh* self, std.go _First, std.go _Last, point* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		// The element handler is taken 12 bytes into the container, and every forwarding helper in
+		// this file assumes that offset. The tag picks the element-by-element overload.
+		return bfk(_First, _Last, _Ptr, (std.ib*)((byte*)self + 12), _Ok);
+	}
+
+	internal unsafe static std.hh* avn(std.hh* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static point* avp(std.hh* self, point* _First, point* _Last, point* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bfl(_First, _Last, _Ptr, (std.ib*)((byte*)self + 12), _Ok);
+	}
+
+	internal unsafe static point* avq(point* _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static cluster* avu(std.hj* self, std.gy _First, std.gy _Last, cluster* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bfo(_First, _Last, _Ptr, (std.ie*)((byte*)self + 12), _Ok);
+	}
+
+	internal unsafe static cluster* avv(cluster* _First, cluster* _Last, cluster* _Dest)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		// Forwards to the tag overload, which copies cluster records from _First up to _Last into
+		// _Dest.
+		return avv(_First, _Last, _Dest, _Ok);
+	}
+
+	internal unsafe static cluster* avw(std.hj* self, cluster* _First, cluster* _Last, cluster* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bfp(_First, _Last, _Ptr, (std.ie*)((byte*)self + 12), _Ok);
+	}
+
+	internal unsafe static cluster* avx(cluster* _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static clustermass* awa(std.hn* self, std.gt _First, std.gt _Last, clustermass* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bfr(_First, _Last, _Ptr, (std.ih*)((byte*)self + 12), _Ok);
+	}
+
+	internal unsafe static clustermass* awb(clustermass* _First, clustermass* _Last, clustermass* _Dest)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return awb(_First, _Last, _Dest, _Ok);
+	}
+
+	internal unsafe static clustermass* awc(std.hn* self, clustermass* _First, clustermass* _Last, clustermass* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bfs(_First, _Last, _Ptr, (std.ih*)((byte*)self + 12), _Ok);
+	}
+
+	internal unsafe static clustermass* awd(clustermass* _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static void awe(std.ih* _Alval, clustermass* _Pdest, clustermass* _Src)
+	{
+		bbq(_Alval, _Pdest, _Src);
+	}
+
+	internal unsafe static void awf(std.ih* _Alval, clustermass* _Pdest, clustermass* _Src)
+	{
+		// Unlike awe, which goes through bbq with the handler, this copy calls bed directly.
+		bed(_Pdest, _Src);
+	}
+
+	internal unsafe static clustermass* awg(clustermass* _First, clustermass* _Last, clustermass* _Dest)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return awg(_First, _Last, _Dest, _Ok);
+	}
+
+	internal unsafe static simplesimplepair* awh(std.hp* self, std.gr _First, std.gr _Last, simplesimplepair* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bfv(_First, _Last, _Ptr, (std.ij*)((byte*)self + 12), _Ok);
+	}
+
+	internal unsafe static simplesimplepair* awi(simplesimplepair* _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static void awj(std.ij* _Alval, simplesimplepair* _Pdest, simplesimplepair* _Src)
+	{
+		// The flag is set only after the copy returns. If abo throws, the finally block runs with
+		// the flag still false and the destination is released. A null _Pdest skips the copy but
+		// still counts as constructed.
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				abo(_Pdest, _Src);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Pdest, _Pdest);
+			}
+		}
+	}
+
+	internal unsafe static void awk(std.ij* _Alval, simplesimplepair* _Pdest, simplesimplepair* _Src)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				abo(_Pdest, _Src);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Pdest, _Pdest);
+			}
+		}
+	}
+
+	internal unsafe static simplesimplepair* awl(simplesimplepair* _First, simplesimplepair* _Last, simplesimplepair* _Dest)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return awl(_First, _Last, _Dest, _Ok);
+	}
+
+	internal unsafe static std.bt* awm(std.bt* _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static void awn(std.il* _Alval, std.bt* _Pdest, std.bt* _Src)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				*(int*)((byte*)_Pdest + 20) = 15;
+				*(int*)((byte*)_Pdest + 16) = 0;
+				*(byte*)_Pdest = 0;
+				// Copies the whole source, from position 0 with a count of uint.MaxValue, so the
+				// entire length of _Src is taken.
+				xa(_Pdest, _Src, 0u, uint.MaxValue);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Pdest, _Pdest);
+			}
+		}
+	}
+
+	internal unsafe static void awo(std.il* _Alval, std.bt* _Pdest, std.bt* _Src)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				*(int*)((byte*)_Pdest + 20) = 15;
+				*(int*)((byte*)_Pdest + 16) = 0;
+				*(byte*)_Pdest = 0;
+				xa(_Pdest, _Src, 0u, uint.MaxValue);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Pdest, _Pdest);
+			}
+		}
+	}
+
+	internal unsafe static int* awp(std.hi* self, std.gq _First, std.gq _Last, int* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bfy(_First, _Last, _Ptr, (std.io*)((byte*)self + 12), _Ok);
+	}
+
+	internal unsafe static int* awq(int* _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static int* awr(int* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static void aws(std.io* _Alval, int* _Pdest, int* _Src)
+	{
+		// Plain int copy inside the shared construct pattern. Nothing here can throw, so the
+		// cleanup branch is not reached in practice.
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				*_Pdest = *_Src;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Pdest, _Pdest);
+			}
+		}
+	}
+
+	internal unsafe static int* awt(int* _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static void awu(std.io* _Alval, int* _Pdest, int* _Src)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				*_Pdest = *_Src;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Pdest, _Pdest);
+			}
+		}
+	}
+
+	internal unsafe static void awv(std.io* _Alval, int* _Pdest, int* _Src)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				*_Pdest = *_Src;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Pdest, _Pdest);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Destroying an int does nothing.
+	/// </summary>
+	internal unsafe static void aww(std.io* _Alval, int* _Pdest)
+	{
+	}
+
+	internal unsafe static int* awx(int* _First, int* _Last, int* _Dest)
+	{
+		// The byte span is rounded down to whole 4-byte ints. For example, a 10-byte span gives 10
+		// >> 2 = 2 ints, so 8 bytes are moved. memmove is used so the source and destination may
+		// overlap.
+		uint num = (uint)(((byte*)_Last - (byte*)_First >> 2) * 4);
+		memmove(_Dest, _First, num);
+		// Returns one past the last int written, which is where the next copy would continue.
+		return (int*)((byte*)_Dest + num);
+	}
+
+	internal unsafe static float* awy(float* _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static void awz(std.iq* _Alval, float* _Pdest, float* _Src)
+	{
+		// Float copy inside the same construct pattern as aws.
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				*_Pdest = *_Src;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Pdest, _Pdest);
+			}
+		}
+	}
+
+	internal unsafe static void axa(std.iq* _Alval, float* _Pdest, float* _Src)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				*_Pdest = *_Src;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Pdest, _Pdest);
+			}
+		}
+	}
+
+	internal unsafe static datapoint* axb(datapoint* _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static framedata* axe(framedata* _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static void axf(std.iv* _Alval, framedata* _Pdest, framedata* _Src)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				// framedata is copied through the std.hn view, so the record must begin with that
+				// layout.
+				acx((std.hn*)_Pdest, (std.hn*)_Src);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Pdest, _Pdest);
+			}
+		}
+	}
+
+	internal unsafe static void axg(std.iv* _Alval, framedata* _Pdest, framedata* _Src)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				acx((std.hn*)_Pdest, (std.hn*)_Src);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Pdest, _Pdest);
+			}
+		}
+	}
+
+	internal unsafe static LCR* axh(LCR* _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static void axi(std.ix* _Alval, LCR* _Pdest, LCR* _Src)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				// LCR records are copy-built by zw. If zw fails, the finally block releases the
+				// destination.
+				zw(_Pdest, _Src);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Pdest, _Pdest);
+			}
+		}
+	}
+
+	internal unsafe static void axj(std.ix* _Alval, LCR* _Pdest, LCR* _Src)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				zw(_Pdest, _Src);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Pdest, _Pdest);
+			}
+		}
+	}
+
+	internal unsafe static LCR* axk(LCR* _First, LCR* _Last, LCR* _Dest)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return axk(_First, _Last, _Dest, _Ok);
+	}
+
+	internal unsafe static deathsimple* axm(std.hk* self, std.hc _First, std.hc _Last, deathsimple* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bgb(_First, _Last, _Ptr, (std.iz*)((byte*)self + 12), _Ok);
+	}
+
+	internal unsafe static deathsimple* axn(deathsimple* _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static void axo(std.iz* _Alval, deathsimple* _Pdest, deathsimple* _Src)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				abr(_Pdest, _Src);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Pdest, _Pdest);
+			}
+		}
+	}
+
+	internal unsafe static void axp(std.iz* _Alval, deathsimple* _Pdest, deathsimple* _Src)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				abr(_Pdest, _Src);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Pdest, _Pdest);
+			}
+		}
+	}
+
+	internal unsafe static collision* axq(collision* _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static void axr(std.jb* _Alval, collision* _Pdest, collision* _Src)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				// collision is copied through the std.hp view with adh. separation uses the same
+				// routine, so both records must share that layout at their start.
+				adh((std.hp*)_Pdest, (std.hp*)_Src);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Pdest, _Pdest);
+			}
+		}
+	}
+
+	internal unsafe static void axs(std.jb* _Alval, collision* _Pdest, collision* _Src)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				adh((std.hp*)_Pdest, (std.hp*)_Src);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Pdest, _Pdest);
+			}
+		}
+	}
+
+	internal unsafe static separation* axt(separation* _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static void axu(std.jd* _Alval, separation* _Pdest, separation* _Src)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				// Same std.hp copy as for collision.
+				adh((std.hp*)_Pdest, (std.hp*)_Src);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Pdest, _Pdest);
+			}
+		}
+	}
+
+	internal unsafe static void axv(std.jd* _Alval, separation* _Pdest, separation* _Src)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				adh((std.hp*)_Pdest, (std.hp*)_Src);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Pdest, _Pdest);
+			}
+		}
+	}
+
+	internal unsafe static deathsimpleLCRpair* axw(deathsimpleLCRpair* _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static void axy(std.jf* _Alval, deathsimpleLCRpair* _Pdest, deathsimpleLCRpair* _Src)
+	{
+		// deathsimpleLCRpair is copy-built by bep alone, without the null check or cleanup used by
+		// the other element copies.
+		bep(_Pdest, _Src);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool axz(std.ib* _Left, std.ib* _Right)
+	{
+		// Always false, whatever the two handlers are.
+		return false;
+	}
+
+	internal unsafe static point* aya(point* _Arg)
+	{
+		return _Arg;
+	}
+
+	/// <summary>
+	/// point needs no per-element teardown, so this is empty.
+	/// </summary>
+	internal unsafe static void ayb(point* _First, point* _Last, std.ib* _Al)
+	{
+	}
+
+	internal unsafe static cluster* ayc(cluster* _First, cluster* _Last, cluster* _Dest)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return ayc(_First, _Last, _Dest, _Ok);
+	}
+
+	internal unsafe static void ayd(cluster* _First, cluster* _Last, std.ie* _Al)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		ayd(_First, _Last, _Al, _Ok);
+	}
+
+	internal unsafe static void aye(clustermass* _First, clustermass* _Last, std.ih* _Al)
+	{
+		clustermass* ptr = _First;
+		if (ptr != _Last)
+		{
+			do
+			{
+				// Destroys each clustermass in turn. Records are 28 bytes apart, and _Last must
+				// sit on that stride. An empty range does nothing.
+				abk(ptr);
+				ptr = (clustermass*)((byte*)ptr + 28);
+			}
+			while (ptr != _Last);
+		}
+	}
+
+	/// <summary>
+	/// ints need no teardown.
+	/// </summary>
+	internal unsafe static void ayg(int* _First, int* _Last, std.io* _Al)
+	{
+	}
+
+	internal unsafe static float* ayh(float* _First, float* _Last, float* _Dest)
+	{
+		// Same whole-element byte count as in awx, but for 4-byte floats. A 12-byte span moves 3
+		// floats.
+		uint num = (uint)(((byte*)_Last - (byte*)_First >> 2) * 4);
+		memmove(_Dest, _First, num);
+		return (float*)((byte*)_Dest + num);
+	}
+
+	internal unsafe static framedata* ayj(framedata* _First, framedata* _Last, framedata* _Dest)
+	{
+		framedata* ptr = _First;
+		framedata* ptr2 = _Dest;
+		if (ptr != _Last)
+		{
+			do
+			{
+				// Builds each destination framedata from its source with acz, both read as std.hn,
+				// stepping 16 bytes per record. The return value marks the end of the written
+				// range. An empty range returns _Dest unchanged.
+				acz((std.hn*)ptr2, (std.hn*)ptr);
+				ptr = (framedata*)((byte*)ptr + 16);
+				ptr2 = (framedata*)((byte*)ptr2 + 16);
+			}
+			while (ptr != _Last);
+		}
+		return ptr2;
+	}
+
+	internal unsafe static void ayk(LCR* _First, LCR* _Last, std.ix* _Al)
+	{
+		LCR* ptr = _First;
+		if (ptr != _Last)
+		{
+			do
+			{
+				// LCR records are 120 bytes each, and zx tears each one down in order.
+				zx(ptr);
+				ptr = (LCR*)((byte*)ptr + 120);
+			}
+			while (ptr != _Last);
+		}
+	}
+
+	internal unsafe static point* ayl(point* _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static point* ayn(std.hh* self, point* _First, point* _Last, point* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		// The extra 0 argument and the tag choose the overload of bgl that takes the container's
+		// handler at offset 12.
+		return bgl(_First, _Last, _Ptr, (std.ib*)((byte*)self + 12), 0, _Ok);
+	}
+
+	internal unsafe static cluster* ayp(std.hj* self, cluster* _First, cluster* _Last, cluster* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bgn(_First, _Last, _Ptr, (std.ie*)((byte*)self + 12), 0, _Ok);
+	}
+
+	internal unsafe static clustermass* ayr(std.hn* self, clustermass* _First, clustermass* _Last, clustermass* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bgp(_First, _Last, _Ptr, (std.ih*)((byte*)self + 12), 0, _Ok);
+	}
+
+	internal unsafe static simplesimplepair* ayt(std.hp* self, simplesimplepair* _First, simplesimplepair* _Last, simplesimplepair* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bgr(_First, _Last, _Ptr, (std.ij*)((byte*)self + 12), 0, _Ok);
+	}
+
+	internal unsafe static std.bt* ayv(std.hr* self, std.bt* _First, std.bt* _Last, std.bt* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bgt(_First, _Last, _Ptr, (std.il*)((byte*)self + 12), 0, _Ok);
+	}
+
+	internal unsafe static void ayw(std.bt* _First, std.bt* _Last, std.il* _Al)
+	{
+		std.bt* ptr = _First;
+		if (ptr != _Last)
+		{
+			do
+			{
+				// A capacity at offset 20 of 16 or more means the text lives in a separate buffer,
+				// whose pointer is at offset 0. That buffer is released here; smaller strings hold
+				// their text inline and need no release.
+				if (16u <= *(uint*)((byte*)ptr + 20))
+				{
+					delete(*(void**)ptr);
+				}
+				*(int*)((byte*)ptr + 20) = 15;
+				*(int*)((byte*)ptr + 16) = 0;
+				*(byte*)ptr = 0;
+				// Each string record is 28 bytes. _Last must be reached exactly by this stride, or
+				// the loop runs past it.
+				ptr = (std.bt*)((byte*)ptr + 28);
+			}
+			while (ptr != _Last);
+		}
+	}
+
+	internal unsafe static int* ayx(std.hi* self, int* _First, int* _Last, int* _Ptr)
+	{
+		// Moves ints into _Ptr and returns the end of the copied block. memmove returns its
+		// destination, so adding num gives that end.
+		uint num = (uint)(((byte*)_Last - (byte*)_First >> 2) * 4);
+		return (int*)((byte*)memmove(_Ptr, _First, num) + num);
+	}
+
+	internal unsafe static float* ayz(std.hs* self, float* _First, float* _Last, float* _Ptr)
+	{
+		uint num = (uint)(((byte*)_Last - (byte*)_First >> 2) * 4);
+		return (float*)((byte*)memmove(_Ptr, _First, num) + num);
+	}
+
+	internal unsafe static void aza(float* _First, float* _Last, std.iq* _Al)
+	{
+	}
+
+	internal unsafe static datapoint* azb(std.ht* self, datapoint* _First, datapoint* _Last, datapoint* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bha(_First, _Last, _Ptr, (std.it*)((byte*)self + 12), 0, _Ok);
+	}
+
+	internal unsafe static void azc(datapoint* _First, datapoint* _Last, std.it* _Al)
+	{
+	}
+
+	internal unsafe static framedata* azd(std.hu* self, framedata* _First, framedata* _Last, framedata* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bhd(_First, _Last, _Ptr, (std.iv*)((byte*)self + 12), 0, _Ok);
+	}
+
+	internal unsafe static void aze(framedata* _First, framedata* _Last, std.iv* _Al)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		aze(_First, _Last, _Al, _Ok);
+	}
+
+	internal unsafe static LCR* azf(std.hv* self, LCR* _First, LCR* _Last, LCR* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bhg(_First, _Last, _Ptr, (std.ix*)((byte*)self + 12), 0, _Ok);
+	}
+
+	internal unsafe static deathsimple* azg(std.hk* self, deathsimple* _First, deathsimple* _Last, deathsimple* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bhi(_First, _Last, _Ptr, (std.iz*)((byte*)self + 12), 0, _Ok);
+	}
+
+	internal unsafe static void azh(deathsimple* _First, deathsimple* _Last, std.iz* _Al)
+	{
+		deathsimple* ptr = _First;
+		if (ptr != _Last)
+		{
+			do
+			{
+				// deathsimple records are 32 bytes apart but are torn down with the clustermass
+				// routine. This relies on their leading fields matching clustermass.
+				abk((clustermass*)ptr);
+				ptr = (deathsimple*)((byte*)ptr + 32);
+			}
+			while (ptr != _Last);
+		}
+	}
+
+	internal unsafe static collision* azj(std.hy* self, collision* _First, collision* _Last, collision* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bhl(_First, _Last, _Ptr, (std.jb*)((byte*)self + 12), 0, _Ok);
+	}
+
+	internal unsafe static void azk(collision* _First, collision* _Last, std.jb* _Al)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		azk(_First, _Last, _Al, _Ok);
+	}
+
+	internal unsafe static separation* azl(std.hz* self, separation* _First, separation* _Last, separation* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bho(_First, _Last, _Ptr, (std.jd*)((byte*)self + 12), 0, _Ok);
+	}
+
+	internal unsafe static void azm(separation* _First, separation* _Last, std.jd* _Al)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		azm(_First, _Last, _Al, _Ok);
+	}
+
+	internal unsafe static deathsimpleLCRpair* azn(std.ia* self, deathsimpleLCRpair* _First, deathsimpleLCRpair* _Last, deathsimpleLCRpair* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bhr(_First, _Last, _Ptr, (std.jf*)((byte*)self + 12), 0, _Ok);
+	}
+
+	internal unsafe static void azo(deathsimpleLCRpair* _First, deathsimpleLCRpair* _Last, std.jf* _Al)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		azo(_First, _Last, _Al, _Ok);
+	}
+
+	internal unsafe static void azz(std.ih* self, clustermass* _Ptr, clustermass* _Val)
+	{
+		bed(_Ptr, _Val);
+	}
+
+	internal unsafe static void baa(std.ij* self, simplesimplepair* _Ptr, simplesimplepair* _Val)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				abo(_Ptr, _Val);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Ptr, _Ptr);
+			}
+		}
+	}
+
+	internal unsafe static void bab(std.il* self, std.bt* _Ptr, std.bt* _Val)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				*(int*)((byte*)_Ptr + 20) = 15;
+				*(int*)((byte*)_Ptr + 16) = 0;
+				*(byte*)_Ptr = 0;
+				xa(_Ptr, _Val, 0u, uint.MaxValue);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Ptr, _Ptr);
+			}
+		}
+	}
+
+	internal unsafe static void bac(std.io* self, int* _Ptr, int* _Val)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				*_Ptr = *_Val;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Ptr, _Ptr);
+			}
+		}
+	}
+
+	internal unsafe static void btx(std.io* self, int* _Ptr, int* _Val)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				*_Ptr = *_Val;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Ptr, _Ptr);
+			}
+		}
+	}
+
+	internal unsafe static void bad(std.io* self, int* _Ptr)
+	{
+	}
+
+	internal unsafe static void bae(std.iq* self, float* _Ptr, float* _Val)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				*_Ptr = *_Val;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Ptr, _Ptr);
+			}
+		}
+	}
+
+	internal unsafe static void bag(std.iv* self, framedata* _Ptr, framedata* _Val)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				acx((std.hn*)_Ptr, (std.hn*)_Val);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Ptr, _Ptr);
+			}
+		}
+	}
+
+	internal unsafe static void bah(std.ix* self, LCR* _Ptr, LCR* _Val)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				zw(_Ptr, _Val);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Ptr, _Ptr);
+			}
+		}
+	}
+
+	internal unsafe static int bai(std.gm* self, std.gq* _Right)
+	{
+		// Distance between two int positions, counted in elements. Addresses 0x1010 and 0x1000
+		// give 16 >> 2 = 4.
+		return *(int*)self - *(int*)_Right >> 2;
+	}
+
+	internal unsafe static int baj(std.gn* self, std.gz* _Right)
+	{
+		// Same element distance as bai: the byte difference of the first fields, shifted right by
+		// 2.
+		return *(int*)self - *(int*)_Right >> 2;
+	}
+
+	internal unsafe static void bak(std.iz* self, deathsimple* _Ptr, deathsimple* _Val)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				abr(_Ptr, _Val);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Ptr, _Ptr);
+			}
+		}
+	}
+
+	internal unsafe static void bal(std.jb* self, collision* _Ptr, collision* _Val)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				adh((std.hp*)_Ptr, (std.hp*)_Val);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Ptr, _Ptr);
+			}
+		}
+	}
+
+	internal unsafe static void bam(std.jd* self, separation* _Ptr, separation* _Val)
+	{
+		bool constructed = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				adh((std.hp*)_Ptr, (std.hp*)_Val);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(_Ptr, _Ptr);
+			}
+		}
+	}
+
+	internal unsafe static void ban(std.jf* self, deathsimpleLCRpair* _Ptr, deathsimpleLCRpair* _Val)
+	{
+		bep(_Ptr, _Val);
+	}
+
+	internal unsafe static int bao(std.gq* self, std.gq* _Right)
+	{
+		// Element distance between two positions of the same kind, in 4-byte steps.
+		return *(int*)self - *(int*)_Right >> 2;
+	}
+
+	internal unsafe static int bap(std.gz* self, std.gz* _Right)
+	{
+		// Element distance in 4-byte steps, as in bao.
+		return *(int*)self - *(int*)_Right >> 2;
+	}
+
+	internal unsafe static int* baq(int* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static std.cb* bar(std.cb* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static std.bt* bas(std.bt* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static LCR* bay(LCR* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static point* bba(std.go _First, std.go _Last, point* _Dest, std.ib* _Al)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bfk(_First, _Last, _Dest, _Al, _Ok);
+	}
+
+	internal unsafe static std._Nonscalar_ptr_iterator_tag bbb(point* first, point* second)
+	{
+		// The tag carries no data. Only its type steers which overload is chosen.
+		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
+		return result;
+	}
+
+	internal unsafe static point* bbc(point* _First, point* _Last, point* _Dest, std.ib* _Al)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bfl(_First, _Last, _Dest, _Al, _Ok);
+	}
+
+	internal unsafe static point* bbd(point* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static point* bbf(point* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static cluster* bbg(std.gy _First, std.gy _Last, cluster* _Dest, std.ie* _Al)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bfo(_First, _Last, _Dest, _Al, _Ok);
+	}
+
+	internal unsafe static std._Nonscalar_ptr_iterator_tag bbh(cluster* first, cluster* second)
+	{
+		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
+		return result;
+	}
+
+	internal unsafe static cluster* bbi(cluster* _First, cluster* _Last, cluster* _Dest, std.ie* _Al)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bfp(_First, _Last, _Dest, _Al, _Ok);
+	}
+
+	internal unsafe static cluster* bbj(cluster* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static cluster* bbl(cluster* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static clustermass* bbm(std.gt _First, std.gt _Last, clustermass* _Dest, std.ih* _Al)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bfr(_First, _Last, _Dest, _Al, _Ok);
+	}
+
+	internal unsafe static std._Nonscalar_ptr_iterator_tag bbn(clustermass* first, clustermass* second)
+	{
+		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
+		return result;
+	}
+}

@@ -1,0 +1,4 @@
+namespace OpenGL_on_a_Windows_Form
+{
+
+}

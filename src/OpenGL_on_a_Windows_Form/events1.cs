@@ -1,0 +1,3 @@
+namespace OpenGL_on_a_Windows_Form {
+
+}
