@@ -60,7 +60,7 @@ internal partial class Module1
 	internal unsafe static clustermass* awb(clustermass* _First, clustermass* _Last, clustermass* _Dest)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return awb(_First, _Last, _Dest, _Ok);
+		return MoveClusterMassRange(_First, _Last, _Dest, _Ok);
 	}
 
 	internal unsafe static clustermass* awc(std.hn* self, clustermass* _First, clustermass* _Last, clustermass* _Ptr)
@@ -88,7 +88,7 @@ internal partial class Module1
 	internal unsafe static clustermass* awg(clustermass* _First, clustermass* _Last, clustermass* _Dest)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return awg(_First, _Last, _Dest, _Ok);
+		return CopyClusterMassRange(_First, _Last, _Dest, _Ok);
 	}
 
 	internal unsafe static simplesimplepair* awh(std.hp* self, std.gr _First, std.gr _Last, simplesimplepair* _Ptr)
@@ -148,7 +148,7 @@ internal partial class Module1
 	internal unsafe static simplesimplepair* awl(simplesimplepair* _First, simplesimplepair* _Last, simplesimplepair* _Dest)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return awl(_First, _Last, _Dest, _Ok);
+		return MoveSimplePairRange(_First, _Last, _Dest, _Ok);
 	}
 
 	internal unsafe static std.bt* awm(std.bt* _Val)
@@ -453,7 +453,7 @@ internal partial class Module1
 	internal unsafe static LCR* axk(LCR* _First, LCR* _Last, LCR* _Dest)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return axk(_First, _Last, _Dest, _Ok);
+		return MoveLcrRange(_First, _Last, _Dest, _Ok);
 	}
 
 	internal unsafe static deathsimple* axm(std.hk* self, std.hc _First, std.hc _Last, deathsimple* _Ptr)
@@ -634,13 +634,13 @@ internal partial class Module1
 	internal unsafe static cluster* ayc(cluster* _First, cluster* _Last, cluster* _Dest)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return ayc(_First, _Last, _Dest, _Ok);
+		return avv(_First, _Last, _Dest, _Ok);
 	}
 
 	internal unsafe static void ayd(cluster* _First, cluster* _Last, std.ie* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		ayd(_First, _Last, _Al, _Ok);
+		DestroyClusters(_First, _Last, _Al, _Ok);
 	}
 
 	internal unsafe static void aye(clustermass* _First, clustermass* _Last, std.ih* _Al)
@@ -809,7 +809,7 @@ internal partial class Module1
 	internal unsafe static void aze(framedata* _First, framedata* _Last, std.iv* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		aze(_First, _Last, _Al, _Ok);
+		DestroyFrameData(_First, _Last, _Al, _Ok);
 	}
 
 	internal unsafe static LCR* azf(std.hv* self, LCR* _First, LCR* _Last, LCR* _Ptr)
@@ -1206,5 +1206,313 @@ internal partial class Module1
 	{
 		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
 		return result;
+	}
+
+	internal unsafe static void abo(simplesimplepair* self, simplesimplepair* _Right)
+	{
+		awl(_Right, _Right + 1, self);
+	}
+
+	internal unsafe static void bed(clustermass* self, clustermass* _Right)
+	{
+		awg(_Right, _Right + 1, self);
+	}
+
+	internal unsafe static void abr(deathsimple* self, deathsimple* _Right)
+	{
+		bed((clustermass*)self, (clustermass*)_Right);
+		*(int*)((byte*)self + 28) = *(int*)((byte*)_Right + 28);
+	}
+
+	internal unsafe static void zw(LCR* self, LCR* _Right)
+	{
+		*self = *_Right;
+		acx((std.hn*)self, (std.hn*)_Right);
+		acs((std.hj*)((byte*)self + 20), (std.hj*)((byte*)_Right + 20));
+	}
+
+	internal unsafe static void bep(deathsimpleLCRpair* self, deathsimpleLCRpair* _Right)
+	{
+		abr((deathsimple*)self, (deathsimple*)_Right);
+		zw((LCR*)((byte*)self + 32), (LCR*)((byte*)_Right + 32));
+	}
+
+	internal unsafe static void bbq(std.ih* _Alval, clustermass* _Pdest, clustermass* _Src)
+	{
+		azz(_Alval, _Pdest, _Src);
+	}
+
+	internal unsafe static void acs(std.hj* self, std.hj* _Right)
+	{
+		uint size = (uint)(*(int*)((byte*)_Right + 4) - *(int*)_Right);
+		cluster* buffer = (size == 0u) ? null : (cluster*)@new(size);
+		*(int*)self = (int)buffer;
+		*(int*)((byte*)self + 4) = (int)ayp(self, (cluster*)*(int*)_Right, (cluster*)*(int*)((byte*)_Right + 4), buffer);
+		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 4);
+	}
+
+	internal unsafe static void acx(std.hn* self, std.hn* _Right)
+	{
+		uint size = (uint)(*(int*)((byte*)_Right + 4) - *(int*)_Right);
+		clustermass* buffer = (size == 0u) ? null : (clustermass*)@new(size);
+		*(int*)self = (int)buffer;
+		*(int*)((byte*)self + 4) = (int)ayr(self, (clustermass*)*(int*)_Right, (clustermass*)*(int*)((byte*)_Right + 4), buffer);
+		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 4);
+	}
+
+	internal unsafe static void adh(std.hp* self, std.hp* _Right)
+	{
+		uint size = (uint)(*(int*)((byte*)_Right + 4) - *(int*)_Right);
+		simplesimplepair* buffer = (size == 0u) ? null : (simplesimplepair*)@new(size);
+		*(int*)self = (int)buffer;
+		*(int*)((byte*)self + 4) = (int)ayt(self, (simplesimplepair*)*(int*)_Right, (simplesimplepair*)*(int*)((byte*)_Right + 4), buffer);
+		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 4);
+	}
+
+	internal unsafe static void acz(std.hn* self, std.hn* _Right)
+	{
+		*self = *_Right;
+		*(int*)_Right = 0;
+		*(int*)((byte*)_Right + 4) = 0;
+		*(int*)((byte*)_Right + 8) = 0;
+	}
+
+	internal unsafe static void xa(std.bt* self, std.bt* _Right, uint _Roff, uint _Count)
+	{
+		uint num = *(uint*)((byte*)_Right + 16) - _Roff;
+		if (_Count < num)
+		{
+			num = _Count;
+		}
+		byte* source = (16u <= *(uint*)((byte*)_Right + 20)) ? (byte*)*(int*)_Right : (byte*)_Right;
+		byte* target = (byte*)self;
+		if (16u <= num)
+		{
+			target = (byte*)@new(num + 1);
+			*(int*)self = (int)target;
+			*(uint*)((byte*)self + 20) = num;
+		}
+		memmove(target, source + _Roff, num);
+		target[num] = 0;
+		*(uint*)((byte*)self + 16) = num;
+	}
+
+	internal unsafe static cluster* avv(cluster* _First, cluster* _Last, cluster* _Dest, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		for (; _First != _Last; _First++, _Dest++)
+		{
+			*_Dest = *_First;
+			std.hh* members = (std.hh*)((byte*)_Dest + 12);
+			uint size = (uint)(*(int*)((byte*)_First + 16) - *(int*)((byte*)_First + 12));
+			point* buffer = (size == 0u) ? null : (point*)@new(size);
+			*(int*)members = (int)buffer;
+			*(int*)((byte*)members + 4) = (int)ayn(members, (point*)*(int*)((byte*)_First + 12), (point*)*(int*)((byte*)_First + 16), buffer);
+			*(int*)((byte*)members + 8) = *(int*)((byte*)members + 4);
+		}
+		return _Dest;
+	}
+
+	internal unsafe static void abk(clustermass* self)
+	{
+		byte* clusters = (byte*)self + 4;
+		if (*(int*)clusters != 0)
+		{
+			ayd((cluster*)*(int*)clusters, (cluster*)*(int*)(clusters + 4), (std.ie*)(clusters + 12));
+			delete((void*)*(int*)clusters);
+		}
+		*(int*)clusters = 0;
+		*(int*)(clusters + 4) = 0;
+		*(int*)(clusters + 8) = 0;
+	}
+
+	internal unsafe static void zx(LCR* self)
+	{
+		aze((framedata*)self, (framedata*)((byte*)self + 16), (std.iv*)((byte*)self + 12));
+		// abk tears down the vector 4 bytes into its record, which here is the cluster vector at 20.
+		abk((clustermass*)((byte*)self + 16));
+	}
+
+	internal unsafe static void azk(collision* _First, collision* _Last, std.jb* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		for (; _First != _Last; _First++)
+		{
+			simplesimplepair* pair = (simplesimplepair*)*(int*)_First;
+			for (; pair != (simplesimplepair*)*(int*)((byte*)_First + 4); pair++)
+			{
+				abk((clustermass*)pair);
+				abk((clustermass*)((byte*)pair + 28));
+			}
+			delete((void*)*(int*)_First);
+			*(int*)_First = 0;
+			*(int*)((byte*)_First + 4) = 0;
+			*(int*)((byte*)_First + 8) = 0;
+		}
+	}
+
+	internal unsafe static void azm(separation* _First, separation* _Last, std.jd* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		azk((collision*)_First, (collision*)_Last, (std.jb*)_Al, tag);
+	}
+
+	internal unsafe static void azo(deathsimpleLCRpair* _First, deathsimpleLCRpair* _Last, std.jf* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		for (; _First != _Last; _First++)
+		{
+			abk((clustermass*)_First);
+			zx((LCR*)((byte*)_First + 32));
+		}
+	}
+
+	internal unsafe static void bpq(std._Container_base0* self)
+	{
+	}
+
+	internal unsafe static point* bfk(std.go _First, std.go _Last, point* _Dest, std.ib* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		return bfl((point*)*(int*)&_First, (point*)*(int*)&_Last, _Dest, _Al, tag);
+	}
+
+	internal unsafe static point* bfl(point* _First, point* _Last, point* _Dest, std.ib* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		for (; _First != _Last; _First++, _Dest++)
+		{
+			*_Dest = *_First;
+		}
+		return _Dest;
+	}
+
+	internal unsafe static cluster* bfo(std.gy _First, std.gy _Last, cluster* _Dest, std.ie* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		return bfp((cluster*)*(int*)&_First, (cluster*)*(int*)&_Last, _Dest, _Al, tag);
+	}
+
+	internal unsafe static cluster* bfp(cluster* _First, cluster* _Last, cluster* _Dest, std.ie* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		return avv(_First, _Last, _Dest, tag);
+	}
+
+	internal unsafe static clustermass* bfr(std.gt _First, std.gt _Last, clustermass* _Dest, std.ih* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		return bfs((clustermass*)*(int*)&_First, (clustermass*)*(int*)&_Last, _Dest, _Al, tag);
+	}
+
+	internal unsafe static clustermass* bfs(clustermass* _First, clustermass* _Last, clustermass* _Dest, std.ih* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		for (; _First != _Last; _First++, _Dest++)
+		{
+			awe(_Al, _Dest, _First);
+		}
+		return _Dest;
+	}
+
+	internal unsafe static simplesimplepair* bfv(std.gr _First, std.gr _Last, simplesimplepair* _Dest, std.ij* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		return bgr((simplesimplepair*)*(int*)&_First, (simplesimplepair*)*(int*)&_Last, _Dest, _Al, 0, tag);
+	}
+
+	internal unsafe static int* bfy(std.gq _First, std.gq _Last, int* _Dest, std.io* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		return awx((int*)*(int*)&_First, (int*)*(int*)&_Last, _Dest);
+	}
+
+	internal unsafe static deathsimple* bgb(std.hc _First, std.hc _Last, deathsimple* _Dest, std.iz* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		return bhi((deathsimple*)*(int*)&_First, (deathsimple*)*(int*)&_Last, _Dest, _Al, 0, tag);
+	}
+
+	internal unsafe static point* bgl(point* _First, point* _Last, point* _Dest, std.ib* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		return bfl(_First, _Last, _Dest, _Al, tag);
+	}
+
+	internal unsafe static cluster* bgn(cluster* _First, cluster* _Last, cluster* _Dest, std.ie* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		return avv(_First, _Last, _Dest, tag);
+	}
+
+	internal unsafe static clustermass* bgp(clustermass* _First, clustermass* _Last, clustermass* _Dest, std.ih* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		return bfs(_First, _Last, _Dest, _Al, tag);
+	}
+
+	internal unsafe static simplesimplepair* bgr(simplesimplepair* _First, simplesimplepair* _Last, simplesimplepair* _Dest, std.ij* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		for (; _First != _Last; _First++, _Dest++)
+		{
+			awk(_Al, _Dest, _First);
+		}
+		return _Dest;
+	}
+
+	internal unsafe static std.bt* bgt(std.bt* _First, std.bt* _Last, std.bt* _Dest, std.il* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		for (; _First != _Last; _First++, _Dest++)
+		{
+			awn(_Al, _Dest, _First);
+		}
+		return _Dest;
+	}
+
+	internal unsafe static datapoint* bha(datapoint* _First, datapoint* _Last, datapoint* _Dest, std.it* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		for (; _First != _Last; _First++, _Dest++)
+		{
+			*_Dest = *_First;
+		}
+		return _Dest;
+	}
+
+	internal unsafe static framedata* bhd(framedata* _First, framedata* _Last, framedata* _Dest, std.iv* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		for (; _First != _Last; _First++, _Dest++)
+		{
+			axf(_Al, _Dest, _First);
+		}
+		return _Dest;
+	}
+
+	internal unsafe static LCR* bhg(LCR* _First, LCR* _Last, LCR* _Dest, std.ix* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		for (; _First != _Last; _First++, _Dest++)
+		{
+			axi(_Al, _Dest, _First);
+		}
+		return _Dest;
+	}
+
+	internal unsafe static deathsimple* bhi(deathsimple* _First, deathsimple* _Last, deathsimple* _Dest, std.iz* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		for (; _First != _Last; _First++, _Dest++)
+		{
+			axo(_Al, _Dest, _First);
+		}
+		return _Dest;
+	}
+
+	internal unsafe static collision* bhl(collision* _First, collision* _Last, collision* _Dest, std.jb* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		for (; _First != _Last; _First++, _Dest++)
+		{
+			axr(_Al, _Dest, _First);
+		}
+		return _Dest;
+	}
+
+	internal unsafe static separation* bho(separation* _First, separation* _Last, separation* _Dest, std.jd* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		for (; _First != _Last; _First++, _Dest++)
+		{
+			axu(_Al, _Dest, _First);
+		}
+		return _Dest;
+	}
+
+	internal unsafe static deathsimpleLCRpair* bhr(deathsimpleLCRpair* _First, deathsimpleLCRpair* _Last, deathsimpleLCRpair* _Dest, std.jf* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		for (; _First != _Last; _First++, _Dest++)
+		{
+			axy(_Al, _Dest, _First);
+		}
+		return _Dest;
 	}
 }

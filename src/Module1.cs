@@ -3,8 +3,43 @@ using System.Windows.Forms;
 
 internal partial class Module1 {
 
+	internal static unsafe float* points;
+	internal static unsafe float* colors;
+	internal static int dimx;
+	internal static int dimy;
+	internal static int dimz;
+	internal static bool loaded_data;
+	internal static int frame;
+	internal static float cameraZ = -5f;
+	internal static int pointSize = 3;
+	internal static int delay = 50;
+	internal static int delayBeforePause;
+	internal static bool pause;
+	internal static bool hotspotOn;
+	internal static bool TauColorsOn;
+	internal static bool original_on;
+	internal static bool bordersOn;
+	internal static bool tint_on;
+	internal static float tint;
+	internal static int numLCRs;
+	internal static int current_frame;
+	internal static int cellsize;
+	internal static bool LCRcheck;
+	internal static float cell_sensitivity;
+	internal static bool transients_on;
+	internal static float transient_cutoff;
+	internal static int size_differential;
+	internal static float sd_rise;
+	internal static float sd_termination;
+	internal static int pointThreshold;
+	internal static int lightThreshold;
+	internal static bool singleframe;
+	internal static int frame_to_check;
+	internal static int LCR_index;
+	internal static int vector_idxs_position;
+
 	[STAThread]
-	internal static int main(string[] args) {
+	internal static int Main(string[] args) {
 		Application.EnableVisualStyles();
 		// This must run before any window is created, or Windows Forms throws.
 		Application.SetCompatibleTextRenderingDefault(false);
