@@ -60,8 +60,8 @@ internal partial class Module1 {
 		int index = 0;
 		float halfWidth = (float)((float)dimx / 100.0);
 		float halfHeight = (float)((float)dimy / 100.0);
-		double xLimit = halfWidth - 0.02f;
-		double yLimit = halfHeight - 0.02f;
+		double xLimit = halfWidth - 0.01f;
+		double yLimit = halfHeight - 0.01f;
 		for (float x = -halfWidth; x < xLimit; x = x + 0.02f) {
 			for (float y = -halfHeight; y < yLimit; y = y + 0.02f) {
 				points[index] = x;
