@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 internal partial class Module1 {
@@ -37,6 +41,13 @@ internal partial class Module1 {
 	internal static int frame_to_check;
 	internal static int LCR_index;
 	internal static int vector_idxs_position;
+	internal static int[] intensities;
+	internal static int maxIntensity;
+	internal static int[] LCRmap;
+	internal static int[] LCRtau;
+	internal static int[] hotspots;
+	internal static bool[] border;
+	static readonly object LCRresults = new object();
 
 	[STAThread]
 	internal static int Main(string[] args) {
@@ -298,5 +309,243 @@ internal partial class Module1 {
 
 	internal static int getCurrentLCRIndex() {
 		return LCR_index;
+	}
+
+	// A recording file: dimx dimy dimz, then dimz frames of dimy rows of dimx intensities, top row first.
+	internal static unsafe void loadData(string fileName) {
+		string[] words = File.ReadAllText(fileName).Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+		int[] numbers = new int[words.Length];
+		for (int i = 0; i < words.Length; i++) {
+			numbers[i] = int.Parse(words[i]);
+		}
+		if (numbers.Length < 3 || numbers[0] <= 0 || numbers[1] <= 0 || numbers[2] <= 0
+			|| numbers.Length < 3 + (long)numbers[0] * numbers[1] * numbers[2]) {
+			throw new FormatException("too few numbers.");
+		}
+		dimx = numbers[0];
+		dimy = numbers[1];
+		dimz = numbers[2];
+		intensities = new int[dimx * dimy * dimz];
+		Array.Copy(numbers, 3, intensities, 0, intensities.Length);
+		maxIntensity = Math.Max(1, intensities.Max());
+		Marshal.FreeHGlobal((IntPtr)points);
+		Marshal.FreeHGlobal((IntPtr)colors);
+		points = (float*)Marshal.AllocHGlobal(dimx * dimy * 3 * sizeof(float));
+		colors = (float*)Marshal.AllocHGlobal(dimx * dimy * 3 * sizeof(float));
+		createCoordinates();
+		lock (LCRresults) {
+			LCRmap = null;
+		}
+		numLCRs = 0;
+		cellsize = 0;
+		frame = 0;
+		loaded_data = true;
+	}
+
+	internal static void findLCRs() {
+		int count = dimx * dimy;
+		numLCRs = 0;
+		float[] mean = new float[count];
+		float highest = 0f;
+		for (int p = 0; p < count; p++) {
+			for (int f = 0; f < dimz; f++) {
+				mean[p] = mean[p] + intensities[f * count + p];
+			}
+			mean[p] = mean[p] / dimz;
+			highest = Math.Max(highest, mean[p]);
+		}
+		bool[] cell = new bool[count];
+		int size = 0;
+		for (int p = 0; p < count; p++) {
+			cell[p] = mean[p] >= cell_sensitivity * highest;
+			if (cell[p]) {
+				size = size + 1;
+			}
+		}
+		cellsize = size;
+		bool[] edge = new bool[count];
+		for (int p = 0; p < count; p++) {
+			int column = p % dimx;
+			edge[p] = cell[p] && (column == 0 || column == dimx - 1 || p < dimx || p >= count - dimx
+				|| !cell[p - 1] || !cell[p + 1] || !cell[p - dimx] || !cell[p + dimx]);
+		}
+
+		// tracks: the track of each frame's pixel; map: the LCR of each frame's pixel
+		int[] tracks = Enumerable.Repeat(-1, dimz * count).ToArray();
+		int[] map = Enumerable.Repeat(-1, dimz * count).ToArray();
+		List<int> opened = new List<int>();
+		List<List<int>> sizes = new List<List<int>>();
+		List<int> trackLCR = new List<int>();
+		List<bool> LCRended = new List<bool>();
+		int[] label = new int[count];
+		Stack<int> stack = new Stack<int>();
+		for (int f = 0; f < dimz; f++) {
+			current_frame = f;
+			int frameStart = f * count;
+			int lit = 0;
+			for (int p = 0; p < count; p++) {
+				label[p] = (cell[p] && intensities[frameStart + p] >= lightThreshold) ? 0 : -1;
+				if (label[p] == 0) {
+					lit = lit + 1;
+				}
+			}
+			if (transients_on == true && lit > transient_cutoff * cellsize) {
+				continue;
+			}
+			for (int p = 0; p < count; p++) {
+				if (label[p] != 0) {
+					continue;
+				}
+				List<int> cluster = new List<int>();
+				label[p] = 1;
+				stack.Push(p);
+				while (stack.Count > 0) {
+					int q = stack.Pop();
+					cluster.Add(q);
+					int column = q % dimx;
+					foreach (int n in new int[] { column > 0 ? q - 1 : -1, column < dimx - 1 ? q + 1 : -1, q - dimx, q + dimx }) {
+						if (n >= 0 && n < count && label[n] == 0) {
+							label[n] = 1;
+							stack.Push(n);
+						}
+					}
+				}
+				if (cluster.Count < pointThreshold) {
+					continue;
+				}
+				int track = int.MaxValue;
+				foreach (int q in cluster) {
+					if (f > 0 && tracks[frameStart - count + q] >= 0) {
+						track = Math.Min(track, tracks[frameStart - count + q]);
+					}
+				}
+				if (track == int.MaxValue) {
+					track = opened.Count;
+					opened.Add(f);
+					sizes.Add(new List<int>());
+					trackLCR.Add(-1);
+					LCRended.Add(false);
+				}
+				foreach (int q in cluster) {
+					tracks[frameStart + q] = track;
+				}
+			}
+			for (int t = 0; t < opened.Count; t++) {
+				if (sizes[t].Count != f - opened[t]) {
+					continue;
+				}
+				int s = 0;
+				for (int p = 0; p < count; p++) {
+					if (tracks[frameStart + p] == t) {
+						s = s + 1;
+					}
+				}
+				if (s == 0) {
+					continue;
+				}
+				sizes[t].Add(s);
+				int before = f - size_differential - opened[t];
+				int differential = s - (before >= 0 && before < sizes[t].Count ? sizes[t][before] : 0);
+				int from = f;
+				if (trackLCR[t] < 0 && differential >= sd_rise) {
+					trackLCR[t] = numLCRs;
+					numLCRs = numLCRs + 1;
+					from = opened[t];
+				} else if (trackLCR[t] < 0 || LCRended[t] == true) {
+					continue;
+				} else if (differential <= -sd_termination) {
+					LCRended[t] = true;
+				}
+				for (int g = from; g <= f; g++) {
+					for (int p = 0; p < count; p++) {
+						if (tracks[g * count + p] == t) {
+							map[g * count + p] = trackLCR[t];
+						}
+					}
+				}
+			}
+		}
+
+		int[] tau = new int[numLCRs];
+		int[] largest = new int[numLCRs];
+		int[] largestFrame = new int[numLCRs];
+		bool[] covered = new bool[numLCRs * count];
+		int[] hot = new int[count];
+		for (int f = 0; f < dimz; f++) {
+			int[] frameSizes = new int[numLCRs];
+			for (int p = 0; p < count; p++) {
+				int n = map[f * count + p];
+				if (n >= 0) {
+					frameSizes[n] = frameSizes[n] + 1;
+					if (!covered[n * count + p]) {
+						covered[n * count + p] = true;
+						hot[p] = hot[p] + 1;
+					}
+				}
+			}
+			for (int n = 0; n < numLCRs; n++) {
+				if (frameSizes[n] > largest[n]) {
+					largest[n] = frameSizes[n];
+					largestFrame[n] = f;
+				}
+				if (frameSizes[n] > 0) {
+					tau[n] = f - largestFrame[n];
+				}
+			}
+		}
+		lock (LCRresults) {
+			LCRmap = map;
+			LCRtau = tau;
+			hotspots = hot;
+			border = edge;
+		}
+	}
+
+	internal static unsafe void updateColors() {
+		int count = dimx * dimy;
+		lock (LCRresults) {
+			bool overlays = original_on == false && LCRmap != null;
+			int reviewed = LCR_index;
+			if (overlays && singleframe == true) {
+				reviewed = -1;
+				int[] present = LCRmap.Skip(frame_to_check * count).Take(count).Where(n => n >= 0).Distinct().OrderBy(n => n).ToArray();
+				if (vector_idxs_position < present.Length) {
+					reviewed = present[vector_idxs_position];
+				}
+			}
+			int maxTau = (overlays && LCRtau.Length > 0) ? LCRtau.Max() : 0;
+			int maxHotspot = overlays ? hotspots.Max() : 0;
+			for (int column = 0; column < dimx; column++) {
+				for (int row = 0; row < dimy; row++) {
+					int p = row * dimx + column;
+					float* color = colors + 3 * (column * dimy + (dimy - 1 - row));
+					float g = (float)intensities[frame * count + p] / maxIntensity;
+					color[0] = g + tint;
+					color[1] = g + tint;
+					color[2] = g + tint;
+					if (!overlays) {
+						continue;
+					}
+					int n = LCRmap[frame * count + p];
+					if (n >= 0 && (LCRcheck == false || n == reviewed)) {
+						float t = (TauColorsOn == true && maxTau > 0) ? (float)LCRtau[n] / maxTau : 0f;
+						color[0] = TauColorsOn == true ? t : 1f;
+						color[1] = 0f;
+						color[2] = TauColorsOn == true ? 1f - t : 0f;
+					}
+					if (hotspotOn == true && hotspots[p] > 0) {
+						float q = (float)hotspots[p] / maxHotspot;
+						color[0] = q;
+						color[1] = q;
+						color[2] = 0f;
+					}
+					if (bordersOn == true && border[p]) {
+						color[0] = 0f;
+						color[1] = 1f;
+						color[2] = 0f;
+					}
+				}
+			}
+		}
 	}
 }
