@@ -333,9 +333,7 @@ internal partial class Module1 {
 		points = (float*)Marshal.AllocHGlobal(dimx * dimy * 3 * sizeof(float));
 		colors = (float*)Marshal.AllocHGlobal(dimx * dimy * 3 * sizeof(float));
 		createCoordinates();
-		lock (LCRresults) {
-			LCRmap = null;
-		}
+		LCRmap = null;
 		numLCRs = 0;
 		cellsize = 0;
 		frame = 0;
@@ -370,12 +368,13 @@ internal partial class Module1 {
 				|| !cell[p - 1] || !cell[p + 1] || !cell[p - dimx] || !cell[p + dimx]);
 		}
 
-		// tracks: the track of each frame's pixel; map: the LCR of each frame's pixel
+		// the track of each frame's pixel, and for each track: its first frame, its size in each frame
+		// since, its LCR number, the last frame of that LCR and whether the LCR has ended
 		int[] tracks = Enumerable.Repeat(-1, dimz * count).ToArray();
-		int[] map = Enumerable.Repeat(-1, dimz * count).ToArray();
 		List<int> opened = new List<int>();
 		List<List<int>> sizes = new List<List<int>>();
 		List<int> trackLCR = new List<int>();
+		List<int> LCRlast = new List<int>();
 		List<bool> LCRended = new List<bool>();
 		int[] label = new int[count];
 		Stack<int> stack = new Stack<int>();
@@ -424,45 +423,32 @@ internal partial class Module1 {
 					opened.Add(f);
 					sizes.Add(new List<int>());
 					trackLCR.Add(-1);
+					LCRlast.Add(-1);
 					LCRended.Add(false);
 				}
 				foreach (int q in cluster) {
 					tracks[frameStart + q] = track;
 				}
+				if (sizes[track].Count == f - opened[track]) {
+					sizes[track].Add(0);
+				}
+				sizes[track][f - opened[track]] = sizes[track][f - opened[track]] + cluster.Count;
 			}
 			for (int t = 0; t < opened.Count; t++) {
-				if (sizes[t].Count != f - opened[t]) {
+				if (sizes[t].Count != f - opened[t] + 1) {
 					continue;
 				}
-				int s = 0;
-				for (int p = 0; p < count; p++) {
-					if (tracks[frameStart + p] == t) {
-						s = s + 1;
-					}
-				}
-				if (s == 0) {
-					continue;
-				}
-				sizes[t].Add(s);
 				int before = f - size_differential - opened[t];
-				int differential = s - (before >= 0 && before < sizes[t].Count ? sizes[t][before] : 0);
-				int from = f;
+				int differential = sizes[t][f - opened[t]] - (before >= 0 ? sizes[t][before] : 0);
 				if (trackLCR[t] < 0 && differential >= sd_rise) {
 					trackLCR[t] = numLCRs;
 					numLCRs = numLCRs + 1;
-					from = opened[t];
 				} else if (trackLCR[t] < 0 || LCRended[t] == true) {
 					continue;
 				} else if (differential <= -sd_termination) {
 					LCRended[t] = true;
 				}
-				for (int g = from; g <= f; g++) {
-					for (int p = 0; p < count; p++) {
-						if (tracks[g * count + p] == t) {
-							map[g * count + p] = trackLCR[t];
-						}
-					}
-				}
+				LCRlast[t] = f;
 			}
 		}
 
@@ -471,10 +457,13 @@ internal partial class Module1 {
 		int[] largestFrame = new int[numLCRs];
 		bool[] covered = new bool[numLCRs * count];
 		int[] hot = new int[count];
+		int[] map = new int[dimz * count];
 		for (int f = 0; f < dimz; f++) {
 			int[] frameSizes = new int[numLCRs];
 			for (int p = 0; p < count; p++) {
-				int n = map[f * count + p];
+				int t = tracks[f * count + p];
+				int n = (t >= 0 && f <= LCRlast[t]) ? trackLCR[t] : -1;
+				map[f * count + p] = n;
 				if (n >= 0) {
 					frameSizes[n] = frameSizes[n] + 1;
 					if (!covered[n * count + p]) {
@@ -508,7 +497,7 @@ internal partial class Module1 {
 			int reviewed = LCR_index;
 			if (overlays && singleframe == true) {
 				reviewed = -1;
-				int[] present = LCRmap.Skip(frame_to_check * count).Take(count).Where(n => n >= 0).Distinct().OrderBy(n => n).ToArray();
+				int[] present = new ArraySegment<int>(LCRmap, frame_to_check * count, count).Where(n => n >= 0).Distinct().OrderBy(n => n).ToArray();
 				if (vector_idxs_position < present.Length) {
 					reviewed = present[vector_idxs_position];
 				}
