@@ -759,7 +759,7 @@ internal partial class Module1
 				// their text inline and need no release.
 				if (16u <= *(uint*)((byte*)ptr + 20))
 				{
-					delete(*(void**)ptr);
+					delete((void*)*(int*)ptr);
 				}
 				*(int*)((byte*)ptr + 20) = 15;
 				*(int*)((byte*)ptr + 16) = 0;

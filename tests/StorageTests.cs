@@ -142,6 +142,9 @@ public unsafe class StorageTests {
 		Text(source, "short");
 		Text(source + 28, "a text of twenty-one");
 		byte* copy = (byte*)Module1.@new(56);
+		for (int i = 0; i < 56; i++) {
+			copy[i] = 0xFF;
+		}
 
 		Assert.Equal((long)(copy + 56), (long)Module1.CopyStrings((std.bt*)source, (std.bt*)(source + 56), (std.bt*)copy, null));
 		Assert.Equal("short", Read(copy));
