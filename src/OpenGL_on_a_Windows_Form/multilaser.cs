@@ -138,7 +138,8 @@ namespace OpenGL_on_a_Windows_Form {
 			view.Invalidate();
 			status.Text = "Frame " + Module1.getFrame() + "   LCRs found " + Module1.getNumLCRsLive()
 				+ "   frame analysed " + Module1.getFrameLive() + "   cell size " + Module1.getCellSize()
-				+ "   LCR check " + (Module1.getLCRCheck() ? "on, LCR " + Module1.getCurrentLCRIndex() : "off")
+				+ "   LCR check " + (!Module1.getLCRCheck() ? "off" : Module1.singleframe
+					? "on, LCR " + Module1.vector_idxs_position + " of frame " + Module1.frame_to_check : "on, LCR " + Module1.getCurrentLCRIndex())
 				+ "   delay " + Module1.getDelay() + "   paused " + Module1.getPause();
 			timer.Interval = Math.Max(1, Module1.getDelay());
 		}
