@@ -49,7 +49,7 @@ public unsafe class ViewerTests {
 	public void Form2KeysStepTheFrameAndPause() {
 		Module1.setPause(false);
 		using (OpenGL_on_a_Windows_Form.Form2 form = new OpenGL_on_a_Windows_Form.Form2()) {
-			form.LoadFile(Write(Small));
+			Module1.loadData(Write(Small));
 			Assert.True(form.HandleKey(Keys.Right));
 			Assert.Equal(1, Module1.getFrame());
 			Assert.True(form.HandleKey(Keys.Space));
