@@ -95,7 +95,7 @@ namespace OpenGL_on_a_Windows_Form {
 			}
 		}
 
-		internal void LoadFile(string fileName) {
+		void LoadFile(string fileName) {
 			try {
 				Module1.loadData(fileName);
 			} catch (Exception ex) when (ex is IOException || ex is FormatException || ex is OverflowException || ex is UnauthorizedAccessException) {
@@ -110,7 +110,7 @@ namespace OpenGL_on_a_Windows_Form {
 			FindLCRs();
 		}
 
-		internal void FindLCRs() {
+		void FindLCRs() {
 			if (Searching || !Module1.getLoadedDataBool()) {
 				return;
 			}
