@@ -69,6 +69,9 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void* memmove(void* destination, void* source, uint count) {
+		if (count == 0) {
+			return destination;
+		}
 		byte[] bytes = new byte[count];
 		Marshal.Copy((IntPtr)source, bytes, 0, (int)count);
 		Marshal.Copy(bytes, 0, (IntPtr)destination, (int)count);

@@ -201,5 +201,6 @@ public unsafe class StorageTests {
 		floats[2] = 2.5f;
 		Assert.Equal((long)(floats + 2), (long)Module1.ayh(floats + 1, floats + 3, floats));
 		Assert.Equal(new[] { 1.5f, 2.5f, 2.5f }, new[] { floats[0], floats[1], floats[2] });
+		Assert.Equal(0L, (long)Module1.awx(null, null, null));
 	}
 }
