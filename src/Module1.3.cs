@@ -94,8 +94,8 @@ internal partial class Module1
     {
         simplesimplepair* target = _Ptr;
         bool constructed = false;
-        // The flag is set only after construction returns. If abo throws, the finally block frees
-        // the target slot so it does not leak.
+        // The flag is set only after construction returns. If abo throws, the finally block hands
+        // the target slot, which its caller owns, to the placement delete, which frees nothing.
         try
         {
             if (_Ptr != null)
@@ -108,7 +108,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target);
+                delete(target, target);
             }
         }
     }
@@ -189,7 +189,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target);
+                delete(target, target);
             }
         }
     }
@@ -229,7 +229,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target);
+                delete(target, target);
             }
         }
     }
@@ -281,7 +281,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target);
+                delete(target, target);
             }
         }
     }
@@ -308,7 +308,7 @@ internal partial class Module1
 
     /// <summary>
     /// Copy-constructs a frame through acx. If that call throws before the flag is set, the target
-    /// is deleted.
+    /// goes to the placement delete, which frees nothing.
     /// </summary>
     internal static unsafe void ConstructFrameData(std.iv* allocator, framedata* _Ptr, framedata* _Val)
     {
@@ -326,7 +326,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target);
+                delete(target, target);
             }
         }
     }
@@ -352,7 +352,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target);
+                delete(target, target);
             }
         }
     }
@@ -441,7 +441,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target);
+                delete(target, target);
             }
         }
     }
@@ -472,7 +472,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target);
+                delete(target, target);
             }
         }
     }
@@ -503,7 +503,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target);
+                delete(target, target);
             }
         }
     }
@@ -902,7 +902,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target);
+                delete(target, target);
             }
         }
     }
@@ -930,7 +930,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target);
+                delete(target, target);
             }
         }
     }
@@ -951,7 +951,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target);
+                delete(target, target);
             }
         }
     }
@@ -980,7 +980,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target);
+                delete(target, target);
             }
         }
     }
@@ -1001,7 +1001,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target);
+                delete(target, target);
             }
         }
     }
@@ -1022,7 +1022,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target);
+                delete(target, target);
             }
         }
     }
@@ -1043,7 +1043,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target);
+                delete(target, target);
             }
         }
     }
@@ -1064,7 +1064,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target);
+                delete(target, target);
             }
         }
     }
@@ -1085,7 +1085,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target);
+                delete(target, target);
             }
         }
     }

@@ -1,3 +1,4 @@
+using System;
 using Xunit;
 
 public unsafe class StorageTests {
@@ -162,6 +163,14 @@ public unsafe class StorageTests {
 		Assert.Equal("", Read(copy + 28));
 		Assert.Equal(15, *(int*)(copy + 48));
 		Assert.Equal("a text of twenty-one", Read(source + 28));
+
+		byte* slots = (byte*)Module1.@new(56);
+		byte* huge = (byte*)Module1.@new(28);
+		*(int*)huge = (int)Module1.@new(600000001);
+		*(int*)(huge + 16) = 600000000;
+		*(int*)(huge + 20) = 600000000;
+		Assert.Throws<OutOfMemoryException>(() => Module1.ConstructString(null, (std.bt*)slots, (std.bt*)huge));
+		Assert.NotEqual((long)slots, (long)Module1.@new(56));
 	}
 
 	[Fact]
