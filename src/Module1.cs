@@ -180,6 +180,9 @@ internal partial class Module1 {
 	}
 
 	internal static void setPause(bool b) {
+		if (pause == b) {
+			return;
+		}
 		pause = b;
 		if (b == true) {
 			delayBeforePause = delay;

@@ -34,6 +34,10 @@ public class RulesTests {
 		Module1.togglePause();
 		Assert.False(Module1.getPause());
 		Assert.Equal(75, Module1.getDelay());
+		Module1.setPause(true);
+		Module1.setPause(true);
+		Module1.setPause(false);
+		Assert.Equal(75, Module1.getDelay());
 	}
 
 	[Fact]
