@@ -2,23 +2,23 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-	internal unsafe static point* avm(std.hh* self, std.go _First, std.go _Last, point* _Ptr)
+	internal unsafe static point* avm(std.vector<point>* self, std._Vector_const_iterator<point> _First, std._Vector_const_iterator<point> _Last, point* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
 		// The element handler is taken 12 bytes into the container, and every forwarding helper in
 		// this file assumes that offset. The tag picks the element-by-element overload.
-		return bfk(_First, _Last, _Ptr, (std.ib*)((byte*)self + 12), _Ok);
+		return bfk(_First, _Last, _Ptr, (std.allocator<point>*)((byte*)self + 12), _Ok);
 	}
 
-	internal unsafe static std.hh* avn(std.hh* _Arg)
+	internal unsafe static std.vector<point>* avn(std.vector<point>* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static point* avp(std.hh* self, point* _First, point* _Last, point* _Ptr)
+	internal unsafe static point* avp(std.vector<point>* self, point* _First, point* _Last, point* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return bfl(_First, _Last, _Ptr, (std.ib*)((byte*)self + 12), _Ok);
+		return bfl(_First, _Last, _Ptr, (std.allocator<point>*)((byte*)self + 12), _Ok);
 	}
 
 	internal unsafe static point* avq(point* _Val)
@@ -26,10 +26,10 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static cluster* avu(std.hj* self, std.gy _First, std.gy _Last, cluster* _Ptr)
+	internal unsafe static cluster* avu(std.vector<cluster>* self, std._Vector_const_iterator<cluster> _First, std._Vector_const_iterator<cluster> _Last, cluster* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return bfo(_First, _Last, _Ptr, (std.ie*)((byte*)self + 12), _Ok);
+		return bfo(_First, _Last, _Ptr, (std.allocator<cluster>*)((byte*)self + 12), _Ok);
 	}
 
 	internal unsafe static cluster* avv(cluster* _First, cluster* _Last, cluster* _Dest)
@@ -40,10 +40,10 @@ internal partial class Module1
 		return avv(_First, _Last, _Dest, _Ok);
 	}
 
-	internal unsafe static cluster* avw(std.hj* self, cluster* _First, cluster* _Last, cluster* _Ptr)
+	internal unsafe static cluster* avw(std.vector<cluster>* self, cluster* _First, cluster* _Last, cluster* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return bfp(_First, _Last, _Ptr, (std.ie*)((byte*)self + 12), _Ok);
+		return bfp(_First, _Last, _Ptr, (std.allocator<cluster>*)((byte*)self + 12), _Ok);
 	}
 
 	internal unsafe static cluster* avx(cluster* _Val)
@@ -51,10 +51,10 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static clustermass* awa(std.hn* self, std.gt _First, std.gt _Last, clustermass* _Ptr)
+	internal unsafe static clustermass* awa(std.vector<clustermass>* self, std._Vector_const_iterator<clustermass> _First, std._Vector_const_iterator<clustermass> _Last, clustermass* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return bfr(_First, _Last, _Ptr, (std.ih*)((byte*)self + 12), _Ok);
+		return bfr(_First, _Last, _Ptr, (std.allocator<clustermass>*)((byte*)self + 12), _Ok);
 	}
 
 	internal unsafe static clustermass* awb(clustermass* _First, clustermass* _Last, clustermass* _Dest)
@@ -63,10 +63,10 @@ internal partial class Module1
 		return MoveClusterMassRange(_First, _Last, _Dest, _Ok);
 	}
 
-	internal unsafe static clustermass* awc(std.hn* self, clustermass* _First, clustermass* _Last, clustermass* _Ptr)
+	internal unsafe static clustermass* awc(std.vector<clustermass>* self, clustermass* _First, clustermass* _Last, clustermass* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return bfs(_First, _Last, _Ptr, (std.ih*)((byte*)self + 12), _Ok);
+		return bfs(_First, _Last, _Ptr, (std.allocator<clustermass>*)((byte*)self + 12), _Ok);
 	}
 
 	internal unsafe static clustermass* awd(clustermass* _Val)
@@ -74,12 +74,12 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static void awe(std.ih* _Alval, clustermass* _Pdest, clustermass* _Src)
+	internal unsafe static void awe(std.allocator<clustermass>* _Alval, clustermass* _Pdest, clustermass* _Src)
 	{
 		bbq(_Alval, _Pdest, _Src);
 	}
 
-	internal unsafe static void awf(std.ih* _Alval, clustermass* _Pdest, clustermass* _Src)
+	internal unsafe static void awf(std.allocator<clustermass>* _Alval, clustermass* _Pdest, clustermass* _Src)
 	{
 		// Unlike awe, which goes through bbq with the handler, this copy calls bed directly.
 		bed(_Pdest, _Src);
@@ -91,10 +91,10 @@ internal partial class Module1
 		return CopyClusterMassRange(_First, _Last, _Dest, _Ok);
 	}
 
-	internal unsafe static simplesimplepair* awh(std.hp* self, std.gr _First, std.gr _Last, simplesimplepair* _Ptr)
+	internal unsafe static simplesimplepair* awh(std.vector<simplesimplepair>* self, std._Vector_const_iterator<simplesimplepair> _First, std._Vector_const_iterator<simplesimplepair> _Last, simplesimplepair* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return bfv(_First, _Last, _Ptr, (std.ij*)((byte*)self + 12), _Ok);
+		return bfv(_First, _Last, _Ptr, (std.allocator<simplesimplepair>*)((byte*)self + 12), _Ok);
 	}
 
 	internal unsafe static simplesimplepair* awi(simplesimplepair* _Val)
@@ -102,7 +102,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static void awj(std.ij* _Alval, simplesimplepair* _Pdest, simplesimplepair* _Src)
+	internal unsafe static void awj(std.allocator<simplesimplepair>* _Alval, simplesimplepair* _Pdest, simplesimplepair* _Src)
 	{
 		// The flag is set only after the copy returns. If abo throws, the finally block runs with
 		// the flag still false and the destination is released. A null _Pdest skips the copy but
@@ -125,7 +125,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void awk(std.ij* _Alval, simplesimplepair* _Pdest, simplesimplepair* _Src)
+	internal unsafe static void awk(std.allocator<simplesimplepair>* _Alval, simplesimplepair* _Pdest, simplesimplepair* _Src)
 	{
 		bool constructed = false;
 		try
@@ -151,12 +151,12 @@ internal partial class Module1
 		return MoveSimplePairRange(_First, _Last, _Dest, _Ok);
 	}
 
-	internal unsafe static std.bt* awm(std.bt* _Val)
+	internal unsafe static std.basic_string<sbyte>* awm(std.basic_string<sbyte>* _Val)
 	{
 		return _Val;
 	}
 
-	internal unsafe static void awn(std.il* _Alval, std.bt* _Pdest, std.bt* _Src)
+	internal unsafe static void awn(std.allocator<std.basic_string<sbyte>>* _Alval, std.basic_string<sbyte>* _Pdest, std.basic_string<sbyte>* _Src)
 	{
 		bool constructed = false;
 		try
@@ -181,7 +181,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void awo(std.il* _Alval, std.bt* _Pdest, std.bt* _Src)
+	internal unsafe static void awo(std.allocator<std.basic_string<sbyte>>* _Alval, std.basic_string<sbyte>* _Pdest, std.basic_string<sbyte>* _Src)
 	{
 		bool constructed = false;
 		try
@@ -204,10 +204,10 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int* awp(std.hi* self, std.gq _First, std.gq _Last, int* _Ptr)
+	internal unsafe static int* awp(std.vector<int>* self, std._Vector_const_iterator<int> _First, std._Vector_const_iterator<int> _Last, int* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return bfy(_First, _Last, _Ptr, (std.io*)((byte*)self + 12), _Ok);
+		return bfy(_First, _Last, _Ptr, (std.allocator<int>*)((byte*)self + 12), _Ok);
 	}
 
 	internal unsafe static int* awq(int* _Val)
@@ -220,7 +220,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void aws(std.io* _Alval, int* _Pdest, int* _Src)
+	internal unsafe static void aws(std.allocator<int>* _Alval, int* _Pdest, int* _Src)
 	{
 		// Plain int copy inside the shared construct pattern. Nothing here can throw, so the
 		// cleanup branch is not reached in practice.
@@ -247,7 +247,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static void awu(std.io* _Alval, int* _Pdest, int* _Src)
+	internal unsafe static void awu(std.allocator<int>* _Alval, int* _Pdest, int* _Src)
 	{
 		bool constructed = false;
 		try
@@ -267,7 +267,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void awv(std.io* _Alval, int* _Pdest, int* _Src)
+	internal unsafe static void awv(std.allocator<int>* _Alval, int* _Pdest, int* _Src)
 	{
 		bool constructed = false;
 		try
@@ -290,7 +290,7 @@ internal partial class Module1
 	/// <summary>
 	/// Destroying an int does nothing.
 	/// </summary>
-	internal unsafe static void aww(std.io* _Alval, int* _Pdest)
+	internal unsafe static void aww(std.allocator<int>* _Alval, int* _Pdest)
 	{
 	}
 
@@ -310,7 +310,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static void awz(std.iq* _Alval, float* _Pdest, float* _Src)
+	internal unsafe static void awz(std.allocator<float>* _Alval, float* _Pdest, float* _Src)
 	{
 		// Float copy inside the same construct pattern as aws.
 		bool constructed = false;
@@ -331,7 +331,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void axa(std.iq* _Alval, float* _Pdest, float* _Src)
+	internal unsafe static void axa(std.allocator<float>* _Alval, float* _Pdest, float* _Src)
 	{
 		bool constructed = false;
 		try
@@ -361,16 +361,16 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static void axf(std.iv* _Alval, framedata* _Pdest, framedata* _Src)
+	internal unsafe static void axf(std.allocator<framedata>* _Alval, framedata* _Pdest, framedata* _Src)
 	{
 		bool constructed = false;
 		try
 		{
 			if (_Pdest != null)
 			{
-				// framedata is copied through the std.hn view, so the record must begin with that
+				// framedata is copied through the std.vector<clustermass> view, so the record must begin with that
 				// layout.
-				acx((std.hn*)_Pdest, (std.hn*)_Src);
+				acx((std.vector<clustermass>*)_Pdest, (std.vector<clustermass>*)_Src);
 			}
 			constructed = true;
 		}
@@ -383,14 +383,14 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void axg(std.iv* _Alval, framedata* _Pdest, framedata* _Src)
+	internal unsafe static void axg(std.allocator<framedata>* _Alval, framedata* _Pdest, framedata* _Src)
 	{
 		bool constructed = false;
 		try
 		{
 			if (_Pdest != null)
 			{
-				acx((std.hn*)_Pdest, (std.hn*)_Src);
+				acx((std.vector<clustermass>*)_Pdest, (std.vector<clustermass>*)_Src);
 			}
 			constructed = true;
 		}
@@ -408,7 +408,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static void axi(std.ix* _Alval, LCR* _Pdest, LCR* _Src)
+	internal unsafe static void axi(std.allocator<LCR>* _Alval, LCR* _Pdest, LCR* _Src)
 	{
 		bool constructed = false;
 		try
@@ -430,7 +430,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void axj(std.ix* _Alval, LCR* _Pdest, LCR* _Src)
+	internal unsafe static void axj(std.allocator<LCR>* _Alval, LCR* _Pdest, LCR* _Src)
 	{
 		bool constructed = false;
 		try
@@ -456,10 +456,10 @@ internal partial class Module1
 		return MoveLcrRange(_First, _Last, _Dest, _Ok);
 	}
 
-	internal unsafe static deathsimple* axm(std.hk* self, std.hc _First, std.hc _Last, deathsimple* _Ptr)
+	internal unsafe static deathsimple* axm(std.vector<deathsimple>* self, std._Vector_const_iterator<deathsimple> _First, std._Vector_const_iterator<deathsimple> _Last, deathsimple* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return bgb(_First, _Last, _Ptr, (std.iz*)((byte*)self + 12), _Ok);
+		return bgb(_First, _Last, _Ptr, (std.allocator<deathsimple>*)((byte*)self + 12), _Ok);
 	}
 
 	internal unsafe static deathsimple* axn(deathsimple* _Val)
@@ -467,7 +467,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static void axo(std.iz* _Alval, deathsimple* _Pdest, deathsimple* _Src)
+	internal unsafe static void axo(std.allocator<deathsimple>* _Alval, deathsimple* _Pdest, deathsimple* _Src)
 	{
 		bool constructed = false;
 		try
@@ -487,7 +487,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void axp(std.iz* _Alval, deathsimple* _Pdest, deathsimple* _Src)
+	internal unsafe static void axp(std.allocator<deathsimple>* _Alval, deathsimple* _Pdest, deathsimple* _Src)
 	{
 		bool constructed = false;
 		try
@@ -512,16 +512,16 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static void axr(std.jb* _Alval, collision* _Pdest, collision* _Src)
+	internal unsafe static void axr(std.allocator<collision>* _Alval, collision* _Pdest, collision* _Src)
 	{
 		bool constructed = false;
 		try
 		{
 			if (_Pdest != null)
 			{
-				// collision is copied through the std.hp view with adh. separation uses the same
+				// collision is copied through the std.vector<simplesimplepair> view with adh. separation uses the same
 				// routine, so both records must share that layout at their start.
-				adh((std.hp*)_Pdest, (std.hp*)_Src);
+				adh((std.vector<simplesimplepair>*)_Pdest, (std.vector<simplesimplepair>*)_Src);
 			}
 			constructed = true;
 		}
@@ -534,14 +534,14 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void axs(std.jb* _Alval, collision* _Pdest, collision* _Src)
+	internal unsafe static void axs(std.allocator<collision>* _Alval, collision* _Pdest, collision* _Src)
 	{
 		bool constructed = false;
 		try
 		{
 			if (_Pdest != null)
 			{
-				adh((std.hp*)_Pdest, (std.hp*)_Src);
+				adh((std.vector<simplesimplepair>*)_Pdest, (std.vector<simplesimplepair>*)_Src);
 			}
 			constructed = true;
 		}
@@ -559,15 +559,15 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static void axu(std.jd* _Alval, separation* _Pdest, separation* _Src)
+	internal unsafe static void axu(std.allocator<separation>* _Alval, separation* _Pdest, separation* _Src)
 	{
 		bool constructed = false;
 		try
 		{
 			if (_Pdest != null)
 			{
-				// Same std.hp copy as for collision.
-				adh((std.hp*)_Pdest, (std.hp*)_Src);
+				// Same std.vector<simplesimplepair> copy as for collision.
+				adh((std.vector<simplesimplepair>*)_Pdest, (std.vector<simplesimplepair>*)_Src);
 			}
 			constructed = true;
 		}
@@ -580,14 +580,14 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void axv(std.jd* _Alval, separation* _Pdest, separation* _Src)
+	internal unsafe static void axv(std.allocator<separation>* _Alval, separation* _Pdest, separation* _Src)
 	{
 		bool constructed = false;
 		try
 		{
 			if (_Pdest != null)
 			{
-				adh((std.hp*)_Pdest, (std.hp*)_Src);
+				adh((std.vector<simplesimplepair>*)_Pdest, (std.vector<simplesimplepair>*)_Src);
 			}
 			constructed = true;
 		}
@@ -605,7 +605,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static void axy(std.jf* _Alval, deathsimpleLCRpair* _Pdest, deathsimpleLCRpair* _Src)
+	internal unsafe static void axy(std.allocator<deathsimpleLCRpair>* _Alval, deathsimpleLCRpair* _Pdest, deathsimpleLCRpair* _Src)
 	{
 		// deathsimpleLCRpair is copy-built by bep alone, without the null check or cleanup used by
 		// the other element copies.
@@ -613,7 +613,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool axz(std.ib* _Left, std.ib* _Right)
+	internal unsafe static bool axz(std.allocator<point>* _Left, std.allocator<point>* _Right)
 	{
 		// Always false, whatever the two handlers are.
 		return false;
@@ -627,7 +627,7 @@ internal partial class Module1
 	/// <summary>
 	/// point needs no per-element teardown, so this is empty.
 	/// </summary>
-	internal unsafe static void ayb(point* _First, point* _Last, std.ib* _Al)
+	internal unsafe static void ayb(point* _First, point* _Last, std.allocator<point>* _Al)
 	{
 	}
 
@@ -637,13 +637,13 @@ internal partial class Module1
 		return avv(_First, _Last, _Dest, _Ok);
 	}
 
-	internal unsafe static void ayd(cluster* _First, cluster* _Last, std.ie* _Al)
+	internal unsafe static void ayd(cluster* _First, cluster* _Last, std.allocator<cluster>* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
 		DestroyClusters(_First, _Last, _Al, _Ok);
 	}
 
-	internal unsafe static void aye(clustermass* _First, clustermass* _Last, std.ih* _Al)
+	internal unsafe static void aye(clustermass* _First, clustermass* _Last, std.allocator<clustermass>* _Al)
 	{
 		clustermass* ptr = _First;
 		if (ptr != _Last)
@@ -662,7 +662,7 @@ internal partial class Module1
 	/// <summary>
 	/// ints need no teardown.
 	/// </summary>
-	internal unsafe static void ayg(int* _First, int* _Last, std.io* _Al)
+	internal unsafe static void ayg(int* _First, int* _Last, std.allocator<int>* _Al)
 	{
 	}
 
@@ -683,10 +683,10 @@ internal partial class Module1
 		{
 			do
 			{
-				// Builds each destination framedata from its source with acz, both read as std.hn,
+				// Builds each destination framedata from its source with acz, both read as std.vector<clustermass>,
 				// stepping 16 bytes per record. The return value marks the end of the written
 				// range. An empty range returns _Dest unchanged.
-				acz((std.hn*)ptr2, (std.hn*)ptr);
+				acz((std.vector<clustermass>*)ptr2, (std.vector<clustermass>*)ptr);
 				ptr = (framedata*)((byte*)ptr + 16);
 				ptr2 = (framedata*)((byte*)ptr2 + 16);
 			}
@@ -695,7 +695,7 @@ internal partial class Module1
 		return ptr2;
 	}
 
-	internal unsafe static void ayk(LCR* _First, LCR* _Last, std.ix* _Al)
+	internal unsafe static void ayk(LCR* _First, LCR* _Last, std.allocator<LCR>* _Al)
 	{
 		LCR* ptr = _First;
 		if (ptr != _Last)
@@ -715,41 +715,41 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static point* ayn(std.hh* self, point* _First, point* _Last, point* _Ptr)
+	internal unsafe static point* ayn(std.vector<point>* self, point* _First, point* _Last, point* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
 		// The extra 0 argument and the tag choose the overload of bgl that takes the container's
 		// handler at offset 12.
-		return bgl(_First, _Last, _Ptr, (std.ib*)((byte*)self + 12), 0, _Ok);
+		return bgl(_First, _Last, _Ptr, (std.allocator<point>*)((byte*)self + 12), 0, _Ok);
 	}
 
-	internal unsafe static cluster* ayp(std.hj* self, cluster* _First, cluster* _Last, cluster* _Ptr)
+	internal unsafe static cluster* ayp(std.vector<cluster>* self, cluster* _First, cluster* _Last, cluster* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return bgn(_First, _Last, _Ptr, (std.ie*)((byte*)self + 12), 0, _Ok);
+		return bgn(_First, _Last, _Ptr, (std.allocator<cluster>*)((byte*)self + 12), 0, _Ok);
 	}
 
-	internal unsafe static clustermass* ayr(std.hn* self, clustermass* _First, clustermass* _Last, clustermass* _Ptr)
+	internal unsafe static clustermass* ayr(std.vector<clustermass>* self, clustermass* _First, clustermass* _Last, clustermass* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return bgp(_First, _Last, _Ptr, (std.ih*)((byte*)self + 12), 0, _Ok);
+		return bgp(_First, _Last, _Ptr, (std.allocator<clustermass>*)((byte*)self + 12), 0, _Ok);
 	}
 
-	internal unsafe static simplesimplepair* ayt(std.hp* self, simplesimplepair* _First, simplesimplepair* _Last, simplesimplepair* _Ptr)
+	internal unsafe static simplesimplepair* ayt(std.vector<simplesimplepair>* self, simplesimplepair* _First, simplesimplepair* _Last, simplesimplepair* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return bgr(_First, _Last, _Ptr, (std.ij*)((byte*)self + 12), 0, _Ok);
+		return bgr(_First, _Last, _Ptr, (std.allocator<simplesimplepair>*)((byte*)self + 12), 0, _Ok);
 	}
 
-	internal unsafe static std.bt* ayv(std.hr* self, std.bt* _First, std.bt* _Last, std.bt* _Ptr)
+	internal unsafe static std.basic_string<sbyte>* ayv(std.vector<std.basic_string<sbyte>>* self, std.basic_string<sbyte>* _First, std.basic_string<sbyte>* _Last, std.basic_string<sbyte>* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return bgt(_First, _Last, _Ptr, (std.il*)((byte*)self + 12), 0, _Ok);
+		return bgt(_First, _Last, _Ptr, (std.allocator<std.basic_string<sbyte>>*)((byte*)self + 12), 0, _Ok);
 	}
 
-	internal unsafe static void ayw(std.bt* _First, std.bt* _Last, std.il* _Al)
+	internal unsafe static void ayw(std.basic_string<sbyte>* _First, std.basic_string<sbyte>* _Last, std.allocator<std.basic_string<sbyte>>* _Al)
 	{
-		std.bt* ptr = _First;
+		std.basic_string<sbyte>* ptr = _First;
 		if (ptr != _Last)
 		{
 			do
@@ -766,13 +766,13 @@ internal partial class Module1
 				*(byte*)ptr = 0;
 				// Each string record is 28 bytes. _Last must be reached exactly by this stride, or
 				// the loop runs past it.
-				ptr = (std.bt*)((byte*)ptr + 28);
+				ptr = (std.basic_string<sbyte>*)((byte*)ptr + 28);
 			}
 			while (ptr != _Last);
 		}
 	}
 
-	internal unsafe static int* ayx(std.hi* self, int* _First, int* _Last, int* _Ptr)
+	internal unsafe static int* ayx(std.vector<int>* self, int* _First, int* _Last, int* _Ptr)
 	{
 		// Moves ints into _Ptr and returns the end of the copied block. memmove returns its
 		// destination, so adding num gives that end.
@@ -780,51 +780,51 @@ internal partial class Module1
 		return (int*)((byte*)memmove(_Ptr, _First, num) + num);
 	}
 
-	internal unsafe static float* ayz(std.hs* self, float* _First, float* _Last, float* _Ptr)
+	internal unsafe static float* ayz(std.vector<float>* self, float* _First, float* _Last, float* _Ptr)
 	{
 		uint num = (uint)(((byte*)_Last - (byte*)_First >> 2) * 4);
 		return (float*)((byte*)memmove(_Ptr, _First, num) + num);
 	}
 
-	internal unsafe static void aza(float* _First, float* _Last, std.iq* _Al)
+	internal unsafe static void aza(float* _First, float* _Last, std.allocator<float>* _Al)
 	{
 	}
 
-	internal unsafe static datapoint* azb(std.ht* self, datapoint* _First, datapoint* _Last, datapoint* _Ptr)
-	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return bha(_First, _Last, _Ptr, (std.it*)((byte*)self + 12), 0, _Ok);
-	}
-
-	internal unsafe static void azc(datapoint* _First, datapoint* _Last, std.it* _Al)
-	{
-	}
-
-	internal unsafe static framedata* azd(std.hu* self, framedata* _First, framedata* _Last, framedata* _Ptr)
+	internal unsafe static datapoint* azb(std.vector<datapoint>* self, datapoint* _First, datapoint* _Last, datapoint* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return bhd(_First, _Last, _Ptr, (std.iv*)((byte*)self + 12), 0, _Ok);
+		return bha(_First, _Last, _Ptr, (std.allocator<datapoint>*)((byte*)self + 12), 0, _Ok);
 	}
 
-	internal unsafe static void aze(framedata* _First, framedata* _Last, std.iv* _Al)
+	internal unsafe static void azc(datapoint* _First, datapoint* _Last, std.allocator<datapoint>* _Al)
+	{
+	}
+
+	internal unsafe static framedata* azd(std.vector<framedata>* self, framedata* _First, framedata* _Last, framedata* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
+		return bhd(_First, _Last, _Ptr, (std.allocator<framedata>*)((byte*)self + 12), 0, _Ok);
+	}
+
+	internal unsafe static void aze(framedata* _First, framedata* _Last, std.allocator<framedata>* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
 		DestroyFrameData(_First, _Last, _Al, _Ok);
 	}
 
-	internal unsafe static LCR* azf(std.hv* self, LCR* _First, LCR* _Last, LCR* _Ptr)
+	internal unsafe static LCR* azf(std.vector<LCR>* self, LCR* _First, LCR* _Last, LCR* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return bhg(_First, _Last, _Ptr, (std.ix*)((byte*)self + 12), 0, _Ok);
+		return bhg(_First, _Last, _Ptr, (std.allocator<LCR>*)((byte*)self + 12), 0, _Ok);
 	}
 
-	internal unsafe static deathsimple* azg(std.hk* self, deathsimple* _First, deathsimple* _Last, deathsimple* _Ptr)
+	internal unsafe static deathsimple* azg(std.vector<deathsimple>* self, deathsimple* _First, deathsimple* _Last, deathsimple* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return bhi(_First, _Last, _Ptr, (std.iz*)((byte*)self + 12), 0, _Ok);
+		return bhi(_First, _Last, _Ptr, (std.allocator<deathsimple>*)((byte*)self + 12), 0, _Ok);
 	}
 
-	internal unsafe static void azh(deathsimple* _First, deathsimple* _Last, std.iz* _Al)
+	internal unsafe static void azh(deathsimple* _First, deathsimple* _Last, std.allocator<deathsimple>* _Al)
 	{
 		deathsimple* ptr = _First;
 		if (ptr != _Last)
@@ -840,48 +840,48 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static collision* azj(std.hy* self, collision* _First, collision* _Last, collision* _Ptr)
+	internal unsafe static collision* azj(std.vector<collision>* self, collision* _First, collision* _Last, collision* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return bhl(_First, _Last, _Ptr, (std.jb*)((byte*)self + 12), 0, _Ok);
+		return bhl(_First, _Last, _Ptr, (std.allocator<collision>*)((byte*)self + 12), 0, _Ok);
 	}
 
-	internal unsafe static void azk(collision* _First, collision* _Last, std.jb* _Al)
+	internal unsafe static void azk(collision* _First, collision* _Last, std.allocator<collision>* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
 		azk(_First, _Last, _Al, _Ok);
 	}
 
-	internal unsafe static separation* azl(std.hz* self, separation* _First, separation* _Last, separation* _Ptr)
+	internal unsafe static separation* azl(std.vector<separation>* self, separation* _First, separation* _Last, separation* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return bho(_First, _Last, _Ptr, (std.jd*)((byte*)self + 12), 0, _Ok);
+		return bho(_First, _Last, _Ptr, (std.allocator<separation>*)((byte*)self + 12), 0, _Ok);
 	}
 
-	internal unsafe static void azm(separation* _First, separation* _Last, std.jd* _Al)
+	internal unsafe static void azm(separation* _First, separation* _Last, std.allocator<separation>* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
 		azm(_First, _Last, _Al, _Ok);
 	}
 
-	internal unsafe static deathsimpleLCRpair* azn(std.ia* self, deathsimpleLCRpair* _First, deathsimpleLCRpair* _Last, deathsimpleLCRpair* _Ptr)
+	internal unsafe static deathsimpleLCRpair* azn(std.vector<deathsimpleLCRpair>* self, deathsimpleLCRpair* _First, deathsimpleLCRpair* _Last, deathsimpleLCRpair* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return bhr(_First, _Last, _Ptr, (std.jf*)((byte*)self + 12), 0, _Ok);
+		return bhr(_First, _Last, _Ptr, (std.allocator<deathsimpleLCRpair>*)((byte*)self + 12), 0, _Ok);
 	}
 
-	internal unsafe static void azo(deathsimpleLCRpair* _First, deathsimpleLCRpair* _Last, std.jf* _Al)
+	internal unsafe static void azo(deathsimpleLCRpair* _First, deathsimpleLCRpair* _Last, std.allocator<deathsimpleLCRpair>* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
 		azo(_First, _Last, _Al, _Ok);
 	}
 
-	internal unsafe static void azz(std.ih* self, clustermass* _Ptr, clustermass* _Val)
+	internal unsafe static void azz(std.allocator<clustermass>* self, clustermass* _Ptr, clustermass* _Val)
 	{
 		bed(_Ptr, _Val);
 	}
 
-	internal unsafe static void baa(std.ij* self, simplesimplepair* _Ptr, simplesimplepair* _Val)
+	internal unsafe static void baa(std.allocator<simplesimplepair>* self, simplesimplepair* _Ptr, simplesimplepair* _Val)
 	{
 		bool constructed = false;
 		try
@@ -901,7 +901,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void bab(std.il* self, std.bt* _Ptr, std.bt* _Val)
+	internal unsafe static void bab(std.allocator<std.basic_string<sbyte>>* self, std.basic_string<sbyte>* _Ptr, std.basic_string<sbyte>* _Val)
 	{
 		bool constructed = false;
 		try
@@ -924,7 +924,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void bac(std.io* self, int* _Ptr, int* _Val)
+	internal unsafe static void bac(std.allocator<int>* self, int* _Ptr, int* _Val)
 	{
 		bool constructed = false;
 		try
@@ -944,7 +944,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void btx(std.io* self, int* _Ptr, int* _Val)
+	internal unsafe static void btx(std.allocator<int>* self, int* _Ptr, int* _Val)
 	{
 		bool constructed = false;
 		try
@@ -964,11 +964,11 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void bad(std.io* self, int* _Ptr)
+	internal unsafe static void bad(std.allocator<int>* self, int* _Ptr)
 	{
 	}
 
-	internal unsafe static void bae(std.iq* self, float* _Ptr, float* _Val)
+	internal unsafe static void bae(std.allocator<float>* self, float* _Ptr, float* _Val)
 	{
 		bool constructed = false;
 		try
@@ -988,14 +988,14 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void bag(std.iv* self, framedata* _Ptr, framedata* _Val)
+	internal unsafe static void bag(std.allocator<framedata>* self, framedata* _Ptr, framedata* _Val)
 	{
 		bool constructed = false;
 		try
 		{
 			if (_Ptr != null)
 			{
-				acx((std.hn*)_Ptr, (std.hn*)_Val);
+				acx((std.vector<clustermass>*)_Ptr, (std.vector<clustermass>*)_Val);
 			}
 			constructed = true;
 		}
@@ -1008,7 +1008,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void bah(std.ix* self, LCR* _Ptr, LCR* _Val)
+	internal unsafe static void bah(std.allocator<LCR>* self, LCR* _Ptr, LCR* _Val)
 	{
 		bool constructed = false;
 		try
@@ -1028,21 +1028,21 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int bai(std.gm* self, std.gq* _Right)
+	internal unsafe static int bai(std._Vector_iterator<int>* self, std._Vector_const_iterator<int>* _Right)
 	{
 		// Distance between two int positions, counted in elements. Addresses 0x1010 and 0x1000
 		// give 16 >> 2 = 4.
 		return *(int*)self - *(int*)_Right >> 2;
 	}
 
-	internal unsafe static int baj(std.gn* self, std.gz* _Right)
+	internal unsafe static int baj(std._Vector_iterator<float>* self, std._Vector_const_iterator<float>* _Right)
 	{
 		// Same element distance as bai: the byte difference of the first fields, shifted right by
 		// 2.
 		return *(int*)self - *(int*)_Right >> 2;
 	}
 
-	internal unsafe static void bak(std.iz* self, deathsimple* _Ptr, deathsimple* _Val)
+	internal unsafe static void bak(std.allocator<deathsimple>* self, deathsimple* _Ptr, deathsimple* _Val)
 	{
 		bool constructed = false;
 		try
@@ -1062,14 +1062,14 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void bal(std.jb* self, collision* _Ptr, collision* _Val)
+	internal unsafe static void bal(std.allocator<collision>* self, collision* _Ptr, collision* _Val)
 	{
 		bool constructed = false;
 		try
 		{
 			if (_Ptr != null)
 			{
-				adh((std.hp*)_Ptr, (std.hp*)_Val);
+				adh((std.vector<simplesimplepair>*)_Ptr, (std.vector<simplesimplepair>*)_Val);
 			}
 			constructed = true;
 		}
@@ -1082,14 +1082,14 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void bam(std.jd* self, separation* _Ptr, separation* _Val)
+	internal unsafe static void bam(std.allocator<separation>* self, separation* _Ptr, separation* _Val)
 	{
 		bool constructed = false;
 		try
 		{
 			if (_Ptr != null)
 			{
-				adh((std.hp*)_Ptr, (std.hp*)_Val);
+				adh((std.vector<simplesimplepair>*)_Ptr, (std.vector<simplesimplepair>*)_Val);
 			}
 			constructed = true;
 		}
@@ -1102,18 +1102,18 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ban(std.jf* self, deathsimpleLCRpair* _Ptr, deathsimpleLCRpair* _Val)
+	internal unsafe static void ban(std.allocator<deathsimpleLCRpair>* self, deathsimpleLCRpair* _Ptr, deathsimpleLCRpair* _Val)
 	{
 		bep(_Ptr, _Val);
 	}
 
-	internal unsafe static int bao(std.gq* self, std.gq* _Right)
+	internal unsafe static int bao(std._Vector_const_iterator<int>* self, std._Vector_const_iterator<int>* _Right)
 	{
 		// Element distance between two positions of the same kind, in 4-byte steps.
 		return *(int*)self - *(int*)_Right >> 2;
 	}
 
-	internal unsafe static int bap(std.gz* self, std.gz* _Right)
+	internal unsafe static int bap(std._Vector_const_iterator<float>* self, std._Vector_const_iterator<float>* _Right)
 	{
 		// Element distance in 4-byte steps, as in bao.
 		return *(int*)self - *(int*)_Right >> 2;
@@ -1129,7 +1129,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static std.bt* bas(std.bt* _Arg)
+	internal unsafe static std.basic_string<sbyte>* bas(std.basic_string<sbyte>* _Arg)
 	{
 		return _Arg;
 	}
@@ -1139,7 +1139,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static point* bba(std.go _First, std.go _Last, point* _Dest, std.ib* _Al)
+	internal unsafe static point* bba(std._Vector_const_iterator<point> _First, std._Vector_const_iterator<point> _Last, point* _Dest, std.allocator<point>* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
 		return bfk(_First, _Last, _Dest, _Al, _Ok);
@@ -1152,7 +1152,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static point* bbc(point* _First, point* _Last, point* _Dest, std.ib* _Al)
+	internal unsafe static point* bbc(point* _First, point* _Last, point* _Dest, std.allocator<point>* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
 		return bfl(_First, _Last, _Dest, _Al, _Ok);
@@ -1168,7 +1168,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static cluster* bbg(std.gy _First, std.gy _Last, cluster* _Dest, std.ie* _Al)
+	internal unsafe static cluster* bbg(std._Vector_const_iterator<cluster> _First, std._Vector_const_iterator<cluster> _Last, cluster* _Dest, std.allocator<cluster>* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
 		return bfo(_First, _Last, _Dest, _Al, _Ok);
@@ -1180,7 +1180,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static cluster* bbi(cluster* _First, cluster* _Last, cluster* _Dest, std.ie* _Al)
+	internal unsafe static cluster* bbi(cluster* _First, cluster* _Last, cluster* _Dest, std.allocator<cluster>* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
 		return bfp(_First, _Last, _Dest, _Al, _Ok);
@@ -1196,7 +1196,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static clustermass* bbm(std.gt _First, std.gt _Last, clustermass* _Dest, std.ih* _Al)
+	internal unsafe static clustermass* bbm(std._Vector_const_iterator<clustermass> _First, std._Vector_const_iterator<clustermass> _Last, clustermass* _Dest, std.allocator<clustermass>* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
 		return bfr(_First, _Last, _Dest, _Al, _Ok);
@@ -1227,8 +1227,8 @@ internal partial class Module1
 	internal unsafe static void zw(LCR* self, LCR* _Right)
 	{
 		*self = *_Right;
-		acx((std.hn*)self, (std.hn*)_Right);
-		acs((std.hj*)((byte*)self + 20), (std.hj*)((byte*)_Right + 20));
+		acx((std.vector<clustermass>*)self, (std.vector<clustermass>*)_Right);
+		acs((std.vector<cluster>*)((byte*)self + 20), (std.vector<cluster>*)((byte*)_Right + 20));
 	}
 
 	internal unsafe static void bep(deathsimpleLCRpair* self, deathsimpleLCRpair* _Right)
@@ -1237,12 +1237,12 @@ internal partial class Module1
 		zw((LCR*)((byte*)self + 32), (LCR*)((byte*)_Right + 32));
 	}
 
-	internal unsafe static void bbq(std.ih* _Alval, clustermass* _Pdest, clustermass* _Src)
+	internal unsafe static void bbq(std.allocator<clustermass>* _Alval, clustermass* _Pdest, clustermass* _Src)
 	{
 		azz(_Alval, _Pdest, _Src);
 	}
 
-	internal unsafe static void acs(std.hj* self, std.hj* _Right)
+	internal unsafe static void acs(std.vector<cluster>* self, std.vector<cluster>* _Right)
 	{
 		uint size = (uint)(*(int*)((byte*)_Right + 4) - *(int*)_Right);
 		cluster* buffer = (size == 0u) ? null : (cluster*)@new(size);
@@ -1251,7 +1251,7 @@ internal partial class Module1
 		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 4);
 	}
 
-	internal unsafe static void acx(std.hn* self, std.hn* _Right)
+	internal unsafe static void acx(std.vector<clustermass>* self, std.vector<clustermass>* _Right)
 	{
 		uint size = (uint)(*(int*)((byte*)_Right + 4) - *(int*)_Right);
 		clustermass* buffer = (size == 0u) ? null : (clustermass*)@new(size);
@@ -1260,7 +1260,7 @@ internal partial class Module1
 		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 4);
 	}
 
-	internal unsafe static void adh(std.hp* self, std.hp* _Right)
+	internal unsafe static void adh(std.vector<simplesimplepair>* self, std.vector<simplesimplepair>* _Right)
 	{
 		uint size = (uint)(*(int*)((byte*)_Right + 4) - *(int*)_Right);
 		simplesimplepair* buffer = (size == 0u) ? null : (simplesimplepair*)@new(size);
@@ -1269,7 +1269,7 @@ internal partial class Module1
 		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 4);
 	}
 
-	internal unsafe static void acz(std.hn* self, std.hn* _Right)
+	internal unsafe static void acz(std.vector<clustermass>* self, std.vector<clustermass>* _Right)
 	{
 		*self = *_Right;
 		*(int*)_Right = 0;
@@ -1277,7 +1277,7 @@ internal partial class Module1
 		*(int*)((byte*)_Right + 8) = 0;
 	}
 
-	internal unsafe static void xa(std.bt* self, std.bt* _Right, uint _Roff, uint _Count)
+	internal unsafe static void xa(std.basic_string<sbyte>* self, std.basic_string<sbyte>* _Right, uint _Roff, uint _Count)
 	{
 		uint num = *(uint*)((byte*)_Right + 16) - _Roff;
 		if (_Count < num)
@@ -1302,7 +1302,7 @@ internal partial class Module1
 		for (; _First != _Last; _First++, _Dest++)
 		{
 			*_Dest = *_First;
-			std.hh* members = (std.hh*)((byte*)_Dest + 12);
+			std.vector<point>* members = (std.vector<point>*)((byte*)_Dest + 12);
 			uint size = (uint)(*(int*)((byte*)_First + 16) - *(int*)((byte*)_First + 12));
 			point* buffer = (size == 0u) ? null : (point*)@new(size);
 			*(int*)members = (int)buffer;
@@ -1317,7 +1317,7 @@ internal partial class Module1
 		byte* clusters = (byte*)self + 4;
 		if (*(int*)clusters != 0)
 		{
-			ayd((cluster*)*(int*)clusters, (cluster*)*(int*)(clusters + 4), (std.ie*)(clusters + 12));
+			ayd((cluster*)*(int*)clusters, (cluster*)*(int*)(clusters + 4), (std.allocator<cluster>*)(clusters + 12));
 			delete((void*)*(int*)clusters);
 		}
 		*(int*)clusters = 0;
@@ -1327,12 +1327,12 @@ internal partial class Module1
 
 	internal unsafe static void zx(LCR* self)
 	{
-		aze((framedata*)self, (framedata*)((byte*)self + 16), (std.iv*)((byte*)self + 12));
+		aze((framedata*)self, (framedata*)((byte*)self + 16), (std.allocator<framedata>*)((byte*)self + 12));
 		// abk tears down the vector 4 bytes into its record, which here is the cluster vector at 20.
 		abk((clustermass*)((byte*)self + 16));
 	}
 
-	internal unsafe static void azk(collision* _First, collision* _Last, std.jb* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static void azk(collision* _First, collision* _Last, std.allocator<collision>* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++)
 		{
@@ -1349,12 +1349,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void azm(separation* _First, separation* _Last, std.jd* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static void azm(separation* _First, separation* _Last, std.allocator<separation>* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
-		azk((collision*)_First, (collision*)_Last, (std.jb*)_Al, tag);
+		azk((collision*)_First, (collision*)_Last, (std.allocator<collision>*)_Al, tag);
 	}
 
-	internal unsafe static void azo(deathsimpleLCRpair* _First, deathsimpleLCRpair* _Last, std.jf* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static void azo(deathsimpleLCRpair* _First, deathsimpleLCRpair* _Last, std.allocator<deathsimpleLCRpair>* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++)
 		{
@@ -1367,12 +1367,12 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static point* bfk(std.go _First, std.go _Last, point* _Dest, std.ib* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static point* bfk(std._Vector_const_iterator<point> _First, std._Vector_const_iterator<point> _Last, point* _Dest, std.allocator<point>* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		return bfl((point*)*(int*)&_First, (point*)*(int*)&_Last, _Dest, _Al, tag);
 	}
 
-	internal unsafe static point* bfl(point* _First, point* _Last, point* _Dest, std.ib* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static point* bfl(point* _First, point* _Last, point* _Dest, std.allocator<point>* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{
@@ -1381,22 +1381,22 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static cluster* bfo(std.gy _First, std.gy _Last, cluster* _Dest, std.ie* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static cluster* bfo(std._Vector_const_iterator<cluster> _First, std._Vector_const_iterator<cluster> _Last, cluster* _Dest, std.allocator<cluster>* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		return bfp((cluster*)*(int*)&_First, (cluster*)*(int*)&_Last, _Dest, _Al, tag);
 	}
 
-	internal unsafe static cluster* bfp(cluster* _First, cluster* _Last, cluster* _Dest, std.ie* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static cluster* bfp(cluster* _First, cluster* _Last, cluster* _Dest, std.allocator<cluster>* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		return avv(_First, _Last, _Dest, tag);
 	}
 
-	internal unsafe static clustermass* bfr(std.gt _First, std.gt _Last, clustermass* _Dest, std.ih* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static clustermass* bfr(std._Vector_const_iterator<clustermass> _First, std._Vector_const_iterator<clustermass> _Last, clustermass* _Dest, std.allocator<clustermass>* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		return bfs((clustermass*)*(int*)&_First, (clustermass*)*(int*)&_Last, _Dest, _Al, tag);
 	}
 
-	internal unsafe static clustermass* bfs(clustermass* _First, clustermass* _Last, clustermass* _Dest, std.ih* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static clustermass* bfs(clustermass* _First, clustermass* _Last, clustermass* _Dest, std.allocator<clustermass>* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{
@@ -1405,37 +1405,37 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static simplesimplepair* bfv(std.gr _First, std.gr _Last, simplesimplepair* _Dest, std.ij* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static simplesimplepair* bfv(std._Vector_const_iterator<simplesimplepair> _First, std._Vector_const_iterator<simplesimplepair> _Last, simplesimplepair* _Dest, std.allocator<simplesimplepair>* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		return bgr((simplesimplepair*)*(int*)&_First, (simplesimplepair*)*(int*)&_Last, _Dest, _Al, 0, tag);
 	}
 
-	internal unsafe static int* bfy(std.gq _First, std.gq _Last, int* _Dest, std.io* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static int* bfy(std._Vector_const_iterator<int> _First, std._Vector_const_iterator<int> _Last, int* _Dest, std.allocator<int>* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		return awx((int*)*(int*)&_First, (int*)*(int*)&_Last, _Dest);
 	}
 
-	internal unsafe static deathsimple* bgb(std.hc _First, std.hc _Last, deathsimple* _Dest, std.iz* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static deathsimple* bgb(std._Vector_const_iterator<deathsimple> _First, std._Vector_const_iterator<deathsimple> _Last, deathsimple* _Dest, std.allocator<deathsimple>* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		return bhi((deathsimple*)*(int*)&_First, (deathsimple*)*(int*)&_Last, _Dest, _Al, 0, tag);
 	}
 
-	internal unsafe static point* bgl(point* _First, point* _Last, point* _Dest, std.ib* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static point* bgl(point* _First, point* _Last, point* _Dest, std.allocator<point>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		return bfl(_First, _Last, _Dest, _Al, tag);
 	}
 
-	internal unsafe static cluster* bgn(cluster* _First, cluster* _Last, cluster* _Dest, std.ie* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static cluster* bgn(cluster* _First, cluster* _Last, cluster* _Dest, std.allocator<cluster>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		return avv(_First, _Last, _Dest, tag);
 	}
 
-	internal unsafe static clustermass* bgp(clustermass* _First, clustermass* _Last, clustermass* _Dest, std.ih* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static clustermass* bgp(clustermass* _First, clustermass* _Last, clustermass* _Dest, std.allocator<clustermass>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		return bfs(_First, _Last, _Dest, _Al, tag);
 	}
 
-	internal unsafe static simplesimplepair* bgr(simplesimplepair* _First, simplesimplepair* _Last, simplesimplepair* _Dest, std.ij* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static simplesimplepair* bgr(simplesimplepair* _First, simplesimplepair* _Last, simplesimplepair* _Dest, std.allocator<simplesimplepair>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{
@@ -1444,7 +1444,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static std.bt* bgt(std.bt* _First, std.bt* _Last, std.bt* _Dest, std.il* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static std.basic_string<sbyte>* bgt(std.basic_string<sbyte>* _First, std.basic_string<sbyte>* _Last, std.basic_string<sbyte>* _Dest, std.allocator<std.basic_string<sbyte>>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{
@@ -1453,7 +1453,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static datapoint* bha(datapoint* _First, datapoint* _Last, datapoint* _Dest, std.it* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static datapoint* bha(datapoint* _First, datapoint* _Last, datapoint* _Dest, std.allocator<datapoint>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{
@@ -1462,7 +1462,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static framedata* bhd(framedata* _First, framedata* _Last, framedata* _Dest, std.iv* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static framedata* bhd(framedata* _First, framedata* _Last, framedata* _Dest, std.allocator<framedata>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{
@@ -1471,7 +1471,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static LCR* bhg(LCR* _First, LCR* _Last, LCR* _Dest, std.ix* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static LCR* bhg(LCR* _First, LCR* _Last, LCR* _Dest, std.allocator<LCR>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{
@@ -1480,7 +1480,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static deathsimple* bhi(deathsimple* _First, deathsimple* _Last, deathsimple* _Dest, std.iz* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static deathsimple* bhi(deathsimple* _First, deathsimple* _Last, deathsimple* _Dest, std.allocator<deathsimple>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{
@@ -1489,7 +1489,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static collision* bhl(collision* _First, collision* _Last, collision* _Dest, std.jb* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static collision* bhl(collision* _First, collision* _Last, collision* _Dest, std.allocator<collision>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{
@@ -1498,7 +1498,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static separation* bho(separation* _First, separation* _Last, separation* _Dest, std.jd* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static separation* bho(separation* _First, separation* _Last, separation* _Dest, std.allocator<separation>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{
@@ -1507,7 +1507,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static deathsimpleLCRpair* bhr(deathsimpleLCRpair* _First, deathsimpleLCRpair* _Last, deathsimpleLCRpair* _Dest, std.jf* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static deathsimpleLCRpair* bhr(deathsimpleLCRpair* _First, deathsimpleLCRpair* _Last, deathsimpleLCRpair* _Dest, std.allocator<deathsimpleLCRpair>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{

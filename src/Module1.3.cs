@@ -17,7 +17,7 @@ internal partial class Module1
                 *(int*)target = *(int*)source;
                 // Offsets 4 to 19 are handed to acs as a single unit. Offsets 20, 24 and 25 are
                 // copied directly.
-                acs((std.hj*)(target + 4), (std.hj*)(source + 4));
+                acs((std.vector<cluster>*)(target + 4), (std.vector<cluster>*)(source + 4));
                 *(int*)(target + 20) = *(int*)(source + 20);
                 *(target + 24) = *(source + 24);
                 *(target + 25) = *(source + 25);
@@ -31,7 +31,7 @@ internal partial class Module1
         return _Dest;
     }
 
-    internal static unsafe clustermass* MoveClusterMassWithAllocator(clustermass* _First, clustermass* _Last, clustermass* _Dest, std.ih* _Al)
+    internal static unsafe clustermass* MoveClusterMassWithAllocator(clustermass* _First, clustermass* _Last, clustermass* _Dest, std.allocator<clustermass>* _Al)
     {
         return bfs(_First, _Last, _Dest, _Al, new std._Nonscalar_ptr_iterator_tag());
     }
@@ -62,7 +62,7 @@ internal partial class Module1
             do
             {
                 *(int*)target = *(int*)source;
-                acs((std.hj*)(target + 4), (std.hj*)(source + 4));
+                acs((std.vector<cluster>*)(target + 4), (std.vector<cluster>*)(source + 4));
                 *(int*)(target + 20) = *(int*)(source + 20);
                 *(target + 24) = *(source + 24);
                 *(target + 25) = *(source + 25);
@@ -76,7 +76,7 @@ internal partial class Module1
         return _Dest;
     }
 
-    internal static unsafe simplesimplepair* MoveSimplePairs(std.gr _First, std.gr _Last, simplesimplepair* _Dest, std.ij* _Al)
+    internal static unsafe simplesimplepair* MoveSimplePairs(std._Vector_const_iterator<simplesimplepair> _First, std._Vector_const_iterator<simplesimplepair> _Last, simplesimplepair* _Dest, std.allocator<simplesimplepair>* _Al)
     {
         return bfv(_First, _Last, _Dest, _Al, new std._Nonscalar_ptr_iterator_tag());
     }
@@ -90,7 +90,7 @@ internal partial class Module1
     /// Copy-constructs a pair into raw storage. When _Ptr is null, no construction takes place, but
     /// the call still counts as successful.
     /// </summary>
-    internal static unsafe void ConstructSimplePair(std.ij* allocator, simplesimplepair* _Ptr, simplesimplepair* _Val)
+    internal static unsafe void ConstructSimplePair(std.allocator<simplesimplepair>* allocator, simplesimplepair* _Ptr, simplesimplepair* _Val)
     {
         simplesimplepair* target = _Ptr;
         bool constructed = false;
@@ -141,12 +141,12 @@ internal partial class Module1
             do
             {
                 *(int*)target = *(int*)source;
-                acs((std.hj*)(target + 4), (std.hj*)(source + 4));
+                acs((std.vector<cluster>*)(target + 4), (std.vector<cluster>*)(source + 4));
                 *(int*)(target + 20) = *(int*)(source + 20);
                 *(target + 24) = *(source + 24);
                 *(target + 25) = *(source + 25);
                 *(int*)(target + 28) = *(int*)(source + 28);
-                acs((std.hj*)(target + 32), (std.hj*)(source + 32));
+                acs((std.vector<cluster>*)(target + 32), (std.vector<cluster>*)(source + 32));
                 *(int*)(target + 48) = *(int*)(source + 48);
                 *(target + 52) = *(source + 52);
                 *(target + 53) = *(source + 53);
@@ -161,7 +161,7 @@ internal partial class Module1
         return _Dest;
     }
 
-    internal static unsafe std.bt* UnwrapStringPtr(std.bt* _Arg)
+    internal static unsafe std.basic_string<sbyte>* UnwrapStringPtr(std.basic_string<sbyte>* _Arg)
     {
         return _Arg;
     }
@@ -170,9 +170,9 @@ internal partial class Module1
     /// Puts the target into the empty inline state before copying. The copy then starts from a
     /// well-defined, empty value rather than from whatever bytes the raw slot held.
     /// </summary>
-    internal static unsafe void ConstructString(std.il* allocator, std.bt* _Ptr, std.bt* _Val)
+    internal static unsafe void ConstructString(std.allocator<std.basic_string<sbyte>>* allocator, std.basic_string<sbyte>* _Ptr, std.basic_string<sbyte>* _Val)
     {
-        std.bt* target = _Ptr;
+        std.basic_string<sbyte>* target = _Ptr;
         bool constructed = false;
         try
         {
@@ -194,12 +194,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.bt* RewrapStringPtr(std.bt* _Arg)
+    internal static unsafe std.basic_string<sbyte>* RewrapStringPtr(std.basic_string<sbyte>* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe int* MoveInts(std.gq _First, std.gq _Last, int* _Dest, std.io* _Al)
+    internal static unsafe int* MoveInts(std._Vector_const_iterator<int> _First, std._Vector_const_iterator<int> _Last, int* _Dest, std.allocator<int>* _Al)
     {
         return bfy(_First, _Last, _Dest, _Al, new std._Nonscalar_ptr_iterator_tag());
     }
@@ -213,7 +213,7 @@ internal partial class Module1
     /// Ints need no special construction, so a plain assignment fills the slot. The try/finally
     /// follows the same shape as the other Construct methods.
     /// </summary>
-    internal static unsafe void ConstructInt(std.io* allocator, int* _Ptr, int* _Val)
+    internal static unsafe void ConstructInt(std.allocator<int>* allocator, int* _Ptr, int* _Val)
     {
         int* target = _Ptr;
         bool constructed = false;
@@ -265,7 +265,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructFloat(std.iq* allocator, float* _Ptr, float* _Val)
+    internal static unsafe void ConstructFloat(std.allocator<float>* allocator, float* _Ptr, float* _Val)
     {
         float* target = _Ptr;
         bool constructed = false;
@@ -310,7 +310,7 @@ internal partial class Module1
     /// Copy-constructs a frame through acx. If that call throws before the flag is set, the target
     /// goes to the placement delete, which frees nothing.
     /// </summary>
-    internal static unsafe void ConstructFrameData(std.iv* allocator, framedata* _Ptr, framedata* _Val)
+    internal static unsafe void ConstructFrameData(std.allocator<framedata>* allocator, framedata* _Ptr, framedata* _Val)
     {
         framedata* target = _Ptr;
         bool constructed = false;
@@ -318,7 +318,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                acx((std.hn*)_Ptr, (std.hn*)_Val);
+                acx((std.vector<clustermass>*)_Ptr, (std.vector<clustermass>*)_Val);
             }
             constructed = true;
         }
@@ -336,7 +336,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructLcr(std.ix* allocator, LCR* _Ptr, LCR* _Val)
+    internal static unsafe void ConstructLcr(std.allocator<LCR>* allocator, LCR* _Ptr, LCR* _Val)
     {
         LCR* target = _Ptr;
         bool constructed = false;
@@ -379,9 +379,9 @@ internal partial class Module1
             byte* target = (byte*)_Dest;
             do
             {
-                acz((std.hn*)target, (std.hn*)source);
+                acz((std.vector<clustermass>*)target, (std.vector<clustermass>*)source);
                 *(target + 16) = *(source + 16);
-                acs((std.hj*)(target + 20), (std.hj*)(source + 20));
+                acs((std.vector<cluster>*)(target + 20), (std.vector<cluster>*)(source + 20));
                 *(float*)(target + 36) = *(float*)(source + 36);
                 *(int*)(target + 40) = *(int*)(source + 40);
                 *(int*)(target + 44) = *(int*)(source + 44);
@@ -415,7 +415,7 @@ internal partial class Module1
         return _Dest;
     }
 
-    internal static unsafe deathsimple* MoveDeathSimples(std.hc _First, std.hc _Last, deathsimple* _Dest, std.iz* _Al)
+    internal static unsafe deathsimple* MoveDeathSimples(std._Vector_const_iterator<deathsimple> _First, std._Vector_const_iterator<deathsimple> _Last, deathsimple* _Dest, std.allocator<deathsimple>* _Al)
     {
         return bgb(_First, _Last, _Dest, _Al, new std._Nonscalar_ptr_iterator_tag());
     }
@@ -425,7 +425,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructDeathSimple(std.iz* allocator, deathsimple* _Ptr, deathsimple* _Val)
+    internal static unsafe void ConstructDeathSimple(std.allocator<deathsimple>* allocator, deathsimple* _Ptr, deathsimple* _Val)
     {
         deathsimple* target = _Ptr;
         bool constructed = false;
@@ -456,7 +456,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructCollision(std.jb* allocator, collision* _Ptr, collision* _Val)
+    internal static unsafe void ConstructCollision(std.allocator<collision>* allocator, collision* _Ptr, collision* _Val)
     {
         collision* target = _Ptr;
         bool constructed = false;
@@ -464,7 +464,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                adh((std.hp*)_Ptr, (std.hp*)_Val);
+                adh((std.vector<simplesimplepair>*)_Ptr, (std.vector<simplesimplepair>*)_Val);
             }
             constructed = true;
         }
@@ -487,7 +487,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructSeparation(std.jd* allocator, separation* _Ptr, separation* _Val)
+    internal static unsafe void ConstructSeparation(std.allocator<separation>* allocator, separation* _Ptr, separation* _Val)
     {
         separation* target = _Ptr;
         bool constructed = false;
@@ -495,7 +495,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                adh((std.hp*)_Ptr, (std.hp*)_Val);
+                adh((std.vector<simplesimplepair>*)_Ptr, (std.vector<simplesimplepair>*)_Val);
             }
             constructed = true;
         }
@@ -528,7 +528,7 @@ internal partial class Module1
     /// other.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool AllocatorsEqual(std.ib* left, std.ib* right)
+    internal static unsafe bool AllocatorsEqual(std.allocator<point>* left, std.allocator<point>* right)
     {
         return true;
     }
@@ -536,7 +536,7 @@ internal partial class Module1
     /// <summary>
     /// Points need no teardown, so destroying a range of them does nothing.
     /// </summary>
-    internal static unsafe void DestroyPoints(point* _First, point* _Last, std.ib* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void DestroyPoints(point* _First, point* _Last, std.allocator<point>* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
     }
 
@@ -544,7 +544,7 @@ internal partial class Module1
     /// Frees the member buffer of each 36-byte cluster. The cluster records themselves are left in
     /// place.
     /// </summary>
-    internal static unsafe void DestroyClusters(cluster* _First, cluster* _Last, std.ie* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void DestroyClusters(cluster* _First, cluster* _Last, std.allocator<cluster>* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last)
         {
@@ -572,7 +572,7 @@ internal partial class Module1
     /// Cluster masses are released one by one through abk, stepping 28 bytes at a time. An empty
     /// range does nothing.
     /// </summary>
-    internal static unsafe void DestroyClusterMasses(clustermass* _First, clustermass* _Last, std.ih* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void DestroyClusterMasses(clustermass* _First, clustermass* _Last, std.allocator<clustermass>* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last)
         {
@@ -588,7 +588,7 @@ internal partial class Module1
     /// <summary>
     /// Ints are plain values with nothing to release.
     /// </summary>
-    internal static unsafe void DestroyInts(int* _First, int* _Last, std.io* _Al, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe void DestroyInts(int* _First, int* _Last, std.allocator<int>* _Al, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
@@ -628,7 +628,7 @@ internal partial class Module1
         {
             do
             {
-                acz((std.hn*)_Dest, (std.hn*)_First);
+                acz((std.vector<clustermass>*)_Dest, (std.vector<clustermass>*)_First);
                 _Dest = (framedata*)((byte*)_Dest + 16);
                 _First = (framedata*)((byte*)_First + 16);
             }
@@ -641,7 +641,7 @@ internal partial class Module1
     /// <summary>
     /// LCRs are released through zx, 120 bytes at a time. An empty range does nothing.
     /// </summary>
-    internal static unsafe void DestroyLcrs(LCR* _First, LCR* _Last, std.ix* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void DestroyLcrs(LCR* _First, LCR* _Last, std.allocator<LCR>* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last)
         {
@@ -657,32 +657,32 @@ internal partial class Module1
     /// <summary>
     /// The 0 argument and the non-scalar tag select the element-by-element copy in bgl.
     /// </summary>
-    internal static unsafe point* CopyPoints(point* _First, point* _Last, point* _Dest, std.ib* _Al)
+    internal static unsafe point* CopyPoints(point* _First, point* _Last, point* _Dest, std.allocator<point>* _Al)
     {
         return bgl(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
-    internal static unsafe cluster* CopyClusters(cluster* _First, cluster* _Last, cluster* _Dest, std.ie* _Al)
+    internal static unsafe cluster* CopyClusters(cluster* _First, cluster* _Last, cluster* _Dest, std.allocator<cluster>* _Al)
     {
         return bgn(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
-    internal static unsafe clustermass* CopyClusterMasses(clustermass* _First, clustermass* _Last, clustermass* _Dest, std.ih* _Al)
+    internal static unsafe clustermass* CopyClusterMasses(clustermass* _First, clustermass* _Last, clustermass* _Dest, std.allocator<clustermass>* _Al)
     {
         return bgp(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
-    internal static unsafe simplesimplepair* CopySimplePairs(simplesimplepair* _First, simplesimplepair* _Last, simplesimplepair* _Dest, std.ij* _Al)
+    internal static unsafe simplesimplepair* CopySimplePairs(simplesimplepair* _First, simplesimplepair* _Last, simplesimplepair* _Dest, std.allocator<simplesimplepair>* _Al)
     {
         return bgr(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
-    internal static unsafe std.bt* CopyStrings(std.bt* _First, std.bt* _Last, std.bt* _Dest, std.il* _Al)
+    internal static unsafe std.basic_string<sbyte>* CopyStrings(std.basic_string<sbyte>* _First, std.basic_string<sbyte>* _Last, std.basic_string<sbyte>* _Dest, std.allocator<std.basic_string<sbyte>>* _Al)
     {
         return bgt(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag StringIteratorTag(std.bt* first, std.bt* last)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag StringIteratorTag(std.basic_string<sbyte>* first, std.basic_string<sbyte>* last)
     {
         return new std._Nonscalar_ptr_iterator_tag();
     }
@@ -692,7 +692,7 @@ internal partial class Module1
     /// 20. A capacity of 16 or more means offset 0 holds a heap pointer to be freed. Below 16, the
     /// characters sit inline and there is nothing to free.
     /// </summary>
-    internal static unsafe void DestroyStrings(std.bt* _First, std.bt* _Last, std.il* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void DestroyStrings(std.basic_string<sbyte>* _First, std.basic_string<sbyte>* _Last, std.allocator<std.basic_string<sbyte>>* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last)
         {
@@ -716,7 +716,7 @@ internal partial class Module1
     /// Copies the ints as raw bytes. memmove returns _Dest, so adding the byte count gives the end
     /// of the copied range.
     /// </summary>
-    internal static unsafe int* CopyInts(int* _First, int* _Last, int* _Dest, std.io* _Al)
+    internal static unsafe int* CopyInts(int* _First, int* _Last, int* _Dest, std.allocator<int>* _Al)
     {
         uint byteCount = (uint)((int)((byte*)_Last - (byte*)_First >> 2) * 4);
         return (int*)((byte*)memmove(_Dest, _First, byteCount) + byteCount);
@@ -726,7 +726,7 @@ internal partial class Module1
     /// Float version of CopyInts: 4 bytes per element, copied with memmove, and the end of the
     /// destination is returned.
     /// </summary>
-    internal static unsafe float* CopyFloats(float* _First, float* _Last, float* _Dest, std.iq* _Al)
+    internal static unsafe float* CopyFloats(float* _First, float* _Last, float* _Dest, std.allocator<float>* _Al)
     {
         uint byteCount = (uint)((int)((byte*)_Last - (byte*)_First >> 2) * 4);
         return (float*)((byte*)memmove(_Dest, _First, byteCount) + byteCount);
@@ -735,11 +735,11 @@ internal partial class Module1
     /// <summary>
     /// Floats are plain values with nothing to release.
     /// </summary>
-    internal static unsafe void DestroyFloats(float* _First, float* _Last, std.iq* _Al, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe void DestroyFloats(float* _First, float* _Last, std.allocator<float>* _Al, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
-    internal static unsafe datapoint* CopyDataPoints(datapoint* _First, datapoint* _Last, datapoint* _Dest, std.it* _Al)
+    internal static unsafe datapoint* CopyDataPoints(datapoint* _First, datapoint* _Last, datapoint* _Dest, std.allocator<datapoint>* _Al)
     {
         return bha(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
@@ -747,11 +747,11 @@ internal partial class Module1
     /// <summary>
     /// Data points need no per-element teardown here.
     /// </summary>
-    internal static unsafe void DestroyDataPoints(datapoint* _First, datapoint* _Last, std.it* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void DestroyDataPoints(datapoint* _First, datapoint* _Last, std.allocator<datapoint>* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
     }
 
-    internal static unsafe framedata* CopyFrameData(framedata* _First, framedata* _Last, framedata* _Dest, std.iv* _Al)
+    internal static unsafe framedata* CopyFrameData(framedata* _First, framedata* _Last, framedata* _Dest, std.allocator<framedata>* _Al)
     {
         return bhd(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
@@ -761,7 +761,7 @@ internal partial class Module1
     /// buffers are freed first, then each cluster buffer, then each frame's mass buffer. Freeing an
     /// outer buffer first would leave the inner pointers unreachable.
     /// </summary>
-    internal static unsafe void DestroyFrameData(framedata* _First, framedata* _Last, std.iv* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void DestroyFrameData(framedata* _First, framedata* _Last, std.allocator<framedata>* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last)
         {
@@ -822,12 +822,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe LCR* CopyLcrs(LCR* _First, LCR* _Last, LCR* _Dest, std.ix* _Al)
+    internal static unsafe LCR* CopyLcrs(LCR* _First, LCR* _Last, LCR* _Dest, std.allocator<LCR>* _Al)
     {
         return bhg(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
-    internal static unsafe deathsimple* CopyDeathSimples(deathsimple* _First, deathsimple* _Last, deathsimple* _Dest, std.iz* _Al)
+    internal static unsafe deathsimple* CopyDeathSimples(deathsimple* _First, deathsimple* _Last, deathsimple* _Dest, std.allocator<deathsimple>* _Al)
     {
         return bhi(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
@@ -841,7 +841,7 @@ internal partial class Module1
     /// Death records are 32 bytes apart. Only the leading part, which has the cluster-mass layout,
     /// needs teardown through abk.
     /// </summary>
-    internal static unsafe void DestroyDeathSimples(deathsimple* _First, deathsimple* _Last, std.iz* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void DestroyDeathSimples(deathsimple* _First, deathsimple* _Last, std.allocator<deathsimple>* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last)
         {
@@ -856,7 +856,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe collision* CopyCollisions(collision* _First, collision* _Last, collision* _Dest, std.jb* _Al)
+    internal static unsafe collision* CopyCollisions(collision* _First, collision* _Last, collision* _Dest, std.allocator<collision>* _Al)
     {
         return bhl(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
@@ -866,7 +866,7 @@ internal partial class Module1
         return new std._Nonscalar_ptr_iterator_tag();
     }
 
-    internal static unsafe separation* CopySeparations(separation* _First, separation* _Last, separation* _Dest, std.jd* _Al)
+    internal static unsafe separation* CopySeparations(separation* _First, separation* _Last, separation* _Dest, std.allocator<separation>* _Al)
     {
         return bho(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
@@ -876,7 +876,7 @@ internal partial class Module1
         return new std._Nonscalar_ptr_iterator_tag();
     }
 
-    internal static unsafe deathsimpleLCRpair* CopyDeathSimpleLcrPairs(deathsimpleLCRpair* _First, deathsimpleLCRpair* _Last, deathsimpleLCRpair* _Dest, std.jf* _Al)
+    internal static unsafe deathsimpleLCRpair* CopyDeathSimpleLcrPairs(deathsimpleLCRpair* _First, deathsimpleLCRpair* _Last, deathsimpleLCRpair* _Dest, std.allocator<deathsimpleLCRpair>* _Al)
     {
         return bhr(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
@@ -911,9 +911,9 @@ internal partial class Module1
     /// Same as ConstructString but without an allocator. The target is set to the empty inline
     /// state before the copy.
     /// </summary>
-    internal static unsafe void ConstructStringInPlace(std.bt* _Ptr, std.bt* _Val)
+    internal static unsafe void ConstructStringInPlace(std.basic_string<sbyte>* _Ptr, std.basic_string<sbyte>* _Val)
     {
-        std.bt* target = _Ptr;
+        std.basic_string<sbyte>* target = _Ptr;
         bool constructed = false;
         try
         {
@@ -993,7 +993,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                acx((std.hn*)_Ptr, (std.hn*)_Val);
+                acx((std.vector<clustermass>*)_Ptr, (std.vector<clustermass>*)_Val);
             }
             constructed = true;
         }
@@ -1056,7 +1056,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                adh((std.hp*)_Ptr, (std.hp*)_Val);
+                adh((std.vector<simplesimplepair>*)_Ptr, (std.vector<simplesimplepair>*)_Val);
             }
             constructed = true;
         }
@@ -1077,7 +1077,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                adh((std.hp*)_Ptr, (std.hp*)_Val);
+                adh((std.vector<simplesimplepair>*)_Ptr, (std.vector<simplesimplepair>*)_Val);
             }
             constructed = true;
         }
@@ -1096,7 +1096,7 @@ internal partial class Module1
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe framedata* CopyConstructFrameData(framedata* target, framedata* source)
     {
-        acx((std.hn*)target, (std.hn*)source);
+        acx((std.vector<clustermass>*)target, (std.vector<clustermass>*)source);
         return target;
     }
 
@@ -1104,12 +1104,12 @@ internal partial class Module1
     /// Reads the first-element pointer stored at offset 0 of the vector. An empty vector may yield
     /// null.
     /// </summary>
-    internal static unsafe int* GetIntVectorFirst(std.gm* vector)
+    internal static unsafe int* GetIntVectorFirst(std._Vector_iterator<int>* vector)
     {
         return (int*)*(int*)vector;
     }
 
-    internal static unsafe float* GetFloatVectorFirst(std.gn* vector)
+    internal static unsafe float* GetFloatVectorFirst(std._Vector_iterator<float>* vector)
     {
         return (float*)*(int*)vector;
     }
@@ -1118,7 +1118,7 @@ internal partial class Module1
     /// Moves the iterator back by _Off LCR records of 120 bytes each. For example, an _Off of 2
     /// moves it back 240 bytes. A negative _Off moves it forward instead.
     /// </summary>
-    internal static unsafe std.he* SubtractFromIterator(std.he* iterator, int _Off)
+    internal static unsafe std._Vector_iterator<LCR>* SubtractFromIterator(std._Vector_iterator<LCR>* iterator, int _Off)
     {
         *(int*)iterator = *(int*)iterator + _Off * -120;
         return iterator;

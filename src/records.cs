@@ -36,121 +36,19 @@ internal struct deathsimpleLCRpair { }
 namespace std {
 
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct hh { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct hi { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct hj { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct hk { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct hn { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct hp { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct hr { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct hs { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct ht { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct hu { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct hv { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct hy { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct hz { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct ia { }
+	internal struct vector<T> { }
 
 	[StructLayout(LayoutKind.Sequential, Size = 28)]
-	internal struct bt { }
+	internal struct basic_string<T> { }
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct gm { }
+	internal struct _Vector_iterator<T> { }
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct gn { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct go { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct gq { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct gr { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct gt { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct gy { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct gz { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct hc { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct he { }
+	internal struct _Vector_const_iterator<T> { }
 
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct ib { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct ie { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct ih { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct ij { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct il { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct io { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct iq { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct it { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct iv { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct ix { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct iz { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct jb { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct jd { }
-
-	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct jf { }
+	internal struct allocator<T> { }
 
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal struct _Container_base0 { }

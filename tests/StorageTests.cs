@@ -147,7 +147,7 @@ public unsafe class StorageTests {
 			copy[i] = 0xFF;
 		}
 
-		Assert.Equal((long)(copy + 56), (long)Module1.CopyStrings((std.bt*)source, (std.bt*)(source + 56), (std.bt*)copy, null));
+		Assert.Equal((long)(copy + 56), (long)Module1.CopyStrings((std.basic_string<sbyte>*)source, (std.basic_string<sbyte>*)(source + 56), (std.basic_string<sbyte>*)copy, null));
 		Assert.Equal("short", Read(copy));
 		Assert.Equal(15, *(int*)(copy + 20));
 		Assert.Equal("a text of twenty-one", Read(copy + 28));
@@ -155,10 +155,10 @@ public unsafe class StorageTests {
 
 		byte* part = (byte*)Module1.@new(28);
 		Text(part, "");
-		Module1.xa((std.bt*)part, (std.bt*)(source + 28), 2u, 4u);
+		Module1.xa((std.basic_string<sbyte>*)part, (std.basic_string<sbyte>*)(source + 28), 2u, 4u);
 		Assert.Equal("text", Read(part));
 
-		Module1.ayw((std.bt*)copy, (std.bt*)(copy + 56), null);
+		Module1.ayw((std.basic_string<sbyte>*)copy, (std.basic_string<sbyte>*)(copy + 56), null);
 		Assert.Equal("", Read(copy));
 		Assert.Equal("", Read(copy + 28));
 		Assert.Equal(15, *(int*)(copy + 48));
@@ -169,7 +169,7 @@ public unsafe class StorageTests {
 		*(int*)huge = (int)Module1.@new(600000001);
 		*(int*)(huge + 16) = 600000000;
 		*(int*)(huge + 20) = 600000000;
-		Assert.Throws<OutOfMemoryException>(() => Module1.ConstructString(null, (std.bt*)slots, (std.bt*)huge));
+		Assert.Throws<OutOfMemoryException>(() => Module1.ConstructString(null, (std.basic_string<sbyte>*)slots, (std.basic_string<sbyte>*)huge));
 		Assert.NotEqual((long)slots, (long)Module1.@new(56));
 	}
 
@@ -197,7 +197,7 @@ public unsafe class StorageTests {
 		for (int i = 0; i < 5; i++) {
 			ints[i] = i + 1;
 		}
-		std.gq first, last;
+		std._Vector_const_iterator<int> first, last;
 		*(int*)&first = (int)ints;
 		*(int*)&last = (int)(ints + 5);
 		Assert.Equal((long)(ints + 10), (long)Module1.MoveInts(first, last, ints + 5, null));
