@@ -2,9 +2,9 @@ internal partial class Module1
 {
     /// <summary>
     /// Copies cluster-mass records one at a time, 28 bytes apart. The plain fields are copied byte
-    /// for byte. The nested 16-byte part at offset 4 goes through acs rather than a raw copy, so
-    /// whatever it owns is handled by that call. Returns the end of the written range. When the
-    /// range is empty, it returns _Dest unchanged.
+    /// for byte. The nested 16-byte part at offset 4 goes through CopyClusterVector rather than a
+    /// raw copy, so whatever it owns is handled by that call. Returns the end of the written range.
+    /// When the range is empty, it returns _Dest unchanged.
     /// </summary>
     internal static unsafe clustermass* MoveClusterMassRange(clustermass* _First, clustermass* _Last, clustermass* _Dest, std._Nonscalar_ptr_iterator_tag tag)
     {
@@ -15,9 +15,9 @@ internal partial class Module1
             do
             {
                 *(int*)target = *(int*)source;
-                // Offsets 4 to 19 are handed to acs as a single unit. Offsets 20, 24 and 25 are
-                // copied directly.
-                acs((std.vector<cluster>*)(target + 4), (std.vector<cluster>*)(source + 4));
+                // Offsets 4 to 19 are handed to CopyClusterVector as a single unit. Offsets 20, 24
+                // and 25 are copied directly.
+                CopyClusterVector((std.vector<cluster>*)(target + 4), (std.vector<cluster>*)(source + 4));
                 *(int*)(target + 20) = *(int*)(source + 20);
                 *(target + 24) = *(source + 24);
                 *(target + 25) = *(source + 25);
@@ -33,7 +33,7 @@ internal partial class Module1
 
     internal static unsafe clustermass* MoveClusterMassWithAllocator(clustermass* _First, clustermass* _Last, clustermass* _Dest, std.allocator<clustermass>* _Al)
     {
-        return bfs(_First, _Last, _Dest, _Al, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedCopyClusterMasses(_First, _Last, _Dest, _Al, new std._Nonscalar_ptr_iterator_tag());
     }
 
     /// <summary>
@@ -51,7 +51,7 @@ internal partial class Module1
 
     /// <summary>
     /// Same per-record copy as MoveClusterMassRange. The records are 28 bytes, the nested part at
-    /// offset 4 goes through acs, and the end of the written range is returned.
+    /// offset 4 goes through CopyClusterVector, and the end of the written range is returned.
     /// </summary>
     internal static unsafe clustermass* CopyClusterMassRange(clustermass* _First, clustermass* _Last, clustermass* _Dest, std._Nonscalar_ptr_iterator_tag tag)
     {
@@ -62,7 +62,7 @@ internal partial class Module1
             do
             {
                 *(int*)target = *(int*)source;
-                acs((std.vector<cluster>*)(target + 4), (std.vector<cluster>*)(source + 4));
+                CopyClusterVector((std.vector<cluster>*)(target + 4), (std.vector<cluster>*)(source + 4));
                 *(int*)(target + 20) = *(int*)(source + 20);
                 *(target + 24) = *(source + 24);
                 *(target + 25) = *(source + 25);
@@ -78,7 +78,7 @@ internal partial class Module1
 
     internal static unsafe simplesimplepair* MoveSimplePairs(std._Vector_const_iterator<simplesimplepair> _First, std._Vector_const_iterator<simplesimplepair> _Last, simplesimplepair* _Dest, std.allocator<simplesimplepair>* _Al)
     {
-        return bfv(_First, _Last, _Dest, _Al, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedCopySimplePairs(_First, _Last, _Dest, _Al, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe simplesimplepair* UnwrapSimplePair(simplesimplepair* _Arg)
@@ -94,13 +94,14 @@ internal partial class Module1
     {
         simplesimplepair* target = _Ptr;
         bool constructed = false;
-        // The flag is set only after construction returns. If abo throws, the finally block hands
-        // the target slot, which its caller owns, to the placement delete, which frees nothing.
+        // The flag is set only after construction returns. If CopySimplePair throws, the finally
+        // block hands the target slot, which its caller owns, to the placement delete, which frees
+        // nothing.
         try
         {
             if (_Ptr != null)
             {
-                abo(_Ptr, _Val);
+                CopySimplePair(_Ptr, _Val);
             }
             constructed = true;
         }
@@ -129,8 +130,8 @@ internal partial class Module1
 
     /// <summary>
     /// A simple pair is 60 bytes. It holds two 28-byte halves laid out like a cluster mass, at
-    /// offsets 0 and 28, followed by a float at offset 56. Each nested part goes through acs. For
-    /// example, the second nested part sits at 28 + 4 = 32.
+    /// offsets 0 and 28, followed by a float at offset 56. Each nested part goes through
+    /// CopyClusterVector. For example, the second nested part sits at 28 + 4 = 32.
     /// </summary>
     internal static unsafe simplesimplepair* MoveSimplePairRange(simplesimplepair* _First, simplesimplepair* _Last, simplesimplepair* _Dest, std._Nonscalar_ptr_iterator_tag tag)
     {
@@ -141,12 +142,12 @@ internal partial class Module1
             do
             {
                 *(int*)target = *(int*)source;
-                acs((std.vector<cluster>*)(target + 4), (std.vector<cluster>*)(source + 4));
+                CopyClusterVector((std.vector<cluster>*)(target + 4), (std.vector<cluster>*)(source + 4));
                 *(int*)(target + 20) = *(int*)(source + 20);
                 *(target + 24) = *(source + 24);
                 *(target + 25) = *(source + 25);
                 *(int*)(target + 28) = *(int*)(source + 28);
-                acs((std.vector<cluster>*)(target + 32), (std.vector<cluster>*)(source + 32));
+                CopyClusterVector((std.vector<cluster>*)(target + 32), (std.vector<cluster>*)(source + 32));
                 *(int*)(target + 48) = *(int*)(source + 48);
                 *(target + 52) = *(source + 52);
                 *(target + 53) = *(source + 53);
@@ -181,7 +182,7 @@ internal partial class Module1
                 *(int*)((byte*)_Ptr + 20) = 15;
                 *(int*)((byte*)_Ptr + 16) = 0;
                 *(sbyte*)_Ptr = 0;
-                xa(_Ptr, _Val, 0u, uint.MaxValue);
+                AssignString(_Ptr, _Val, 0u, uint.MaxValue);
             }
             constructed = true;
         }
@@ -201,7 +202,7 @@ internal partial class Module1
 
     internal static unsafe int* MoveInts(std._Vector_const_iterator<int> _First, std._Vector_const_iterator<int> _Last, int* _Dest, std.allocator<int>* _Al)
     {
-        return bfy(_First, _Last, _Dest, _Al, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedCopyInts(_First, _Last, _Dest, _Al, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe int* UnwrapIntPtr(int* _Arg)
@@ -307,8 +308,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Copy-constructs a frame through acx. If that call throws before the flag is set, the target
-    /// goes to the placement delete, which frees nothing.
+    /// Copy-constructs a frame through CopyClusterMassVector. If that call throws before the flag
+    /// is set, the target goes to the placement delete, which frees nothing.
     /// </summary>
     internal static unsafe void ConstructFrameData(std.allocator<framedata>* allocator, framedata* _Ptr, framedata* _Val)
     {
@@ -318,7 +319,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                acx((std.vector<clustermass>*)_Ptr, (std.vector<clustermass>*)_Val);
+                CopyClusterMassVector((std.vector<clustermass>*)_Ptr, (std.vector<clustermass>*)_Val);
             }
             constructed = true;
         }
@@ -344,7 +345,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                zw(_Ptr, _Val);
+                CopyLcr(_Ptr, _Val);
             }
             constructed = true;
         }
@@ -368,8 +369,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// LCR records are 120 bytes apart. The part at offset 0 goes through acz and the part at
-    /// offset 20 goes through acs. Every other field is copied directly at its own width.
+    /// LCR records are 120 bytes apart. The part at offset 0 goes through MoveClusterMassVector and
+    /// the part at offset 20 goes through CopyClusterVector. Every other field is copied directly
+    /// at its own width.
     /// </summary>
     internal static unsafe LCR* MoveLcrRange(LCR* _First, LCR* _Last, LCR* _Dest, std._Nonscalar_ptr_iterator_tag tag)
     {
@@ -379,9 +381,9 @@ internal partial class Module1
             byte* target = (byte*)_Dest;
             do
             {
-                acz((std.vector<clustermass>*)target, (std.vector<clustermass>*)source);
+                MoveClusterMassVector((std.vector<clustermass>*)target, (std.vector<clustermass>*)source);
                 *(target + 16) = *(source + 16);
-                acs((std.vector<cluster>*)(target + 20), (std.vector<cluster>*)(source + 20));
+                CopyClusterVector((std.vector<cluster>*)(target + 20), (std.vector<cluster>*)(source + 20));
                 *(float*)(target + 36) = *(float*)(source + 36);
                 *(int*)(target + 40) = *(int*)(source + 40);
                 *(int*)(target + 44) = *(int*)(source + 44);
@@ -417,7 +419,7 @@ internal partial class Module1
 
     internal static unsafe deathsimple* MoveDeathSimples(std._Vector_const_iterator<deathsimple> _First, std._Vector_const_iterator<deathsimple> _Last, deathsimple* _Dest, std.allocator<deathsimple>* _Al)
     {
-        return bgb(_First, _Last, _Dest, _Al, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedCopyDeathSimples(_First, _Last, _Dest, _Al, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe deathsimple* UnwrapDeathSimple(deathsimple* _Arg)
@@ -433,7 +435,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                abr(_Ptr, _Val);
+                CopyDeathSimple(_Ptr, _Val);
             }
             constructed = true;
         }
@@ -464,7 +466,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                adh((std.vector<simplesimplepair>*)_Ptr, (std.vector<simplesimplepair>*)_Val);
+                CopySimplePairVector((std.vector<simplesimplepair>*)_Ptr, (std.vector<simplesimplepair>*)_Val);
             }
             constructed = true;
         }
@@ -495,7 +497,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                adh((std.vector<simplesimplepair>*)_Ptr, (std.vector<simplesimplepair>*)_Val);
+                CopySimplePairVector((std.vector<simplesimplepair>*)_Ptr, (std.vector<simplesimplepair>*)_Val);
             }
             constructed = true;
         }
@@ -556,7 +558,7 @@ internal partial class Module1
                 byte* members = item + 12;
                 if (*(int*)members != 0)
                 {
-                    bpq((std._Container_base0*)members);
+                    OrphanAll((std._Container_base0*)members);
                     delete((void*)*(int*)members);
                 }
                 *(int*)members = 0;
@@ -569,8 +571,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Cluster masses are released one by one through abk, stepping 28 bytes at a time. An empty
-    /// range does nothing.
+    /// Cluster masses are released one by one through DestroyClusterMass, stepping 28 bytes at a
+    /// time. An empty range does nothing.
     /// </summary>
     internal static unsafe void DestroyClusterMasses(clustermass* _First, clustermass* _Last, std.allocator<clustermass>* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
@@ -578,7 +580,7 @@ internal partial class Module1
         {
             do
             {
-                abk(_First);
+                DestroyClusterMass(_First);
                 _First = (clustermass*)((byte*)_First + 28);
             }
             while (_First != _Last);
@@ -619,8 +621,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Frame records are 16 bytes apart, and each one is moved whole through acz. The returned
-    /// pointer is one past the last written frame.
+    /// Frame records are 16 bytes apart, and each one is moved whole through MoveClusterMassVector.
+    /// The returned pointer is one past the last written frame.
     /// </summary>
     internal static unsafe framedata* MoveFrameDataRange(framedata* _First, framedata* _Last, framedata* _Dest, std._Nonscalar_ptr_iterator_tag tag)
     {
@@ -628,7 +630,7 @@ internal partial class Module1
         {
             do
             {
-                acz((std.vector<clustermass>*)_Dest, (std.vector<clustermass>*)_First);
+                MoveClusterMassVector((std.vector<clustermass>*)_Dest, (std.vector<clustermass>*)_First);
                 _Dest = (framedata*)((byte*)_Dest + 16);
                 _First = (framedata*)((byte*)_First + 16);
             }
@@ -639,7 +641,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// LCRs are released through zx, 120 bytes at a time. An empty range does nothing.
+    /// LCRs are released through DestroyLcr, 120 bytes at a time. An empty range does nothing.
     /// </summary>
     internal static unsafe void DestroyLcrs(LCR* _First, LCR* _Last, std.allocator<LCR>* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
@@ -647,7 +649,7 @@ internal partial class Module1
         {
             do
             {
-                zx(_First);
+                DestroyLcr(_First);
                 _First = (LCR*)((byte*)_First + 120);
             }
             while (_First != _Last);
@@ -655,31 +657,32 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The 0 argument and the non-scalar tag select the element-by-element copy in bgl.
+    /// The 0 argument and the non-scalar tag select the element-by-element copy in
+    /// UninitializedMovePoints.
     /// </summary>
     internal static unsafe point* CopyPoints(point* _First, point* _Last, point* _Dest, std.allocator<point>* _Al)
     {
-        return bgl(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedMovePoints(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe cluster* CopyClusters(cluster* _First, cluster* _Last, cluster* _Dest, std.allocator<cluster>* _Al)
     {
-        return bgn(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedMoveClusters(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe clustermass* CopyClusterMasses(clustermass* _First, clustermass* _Last, clustermass* _Dest, std.allocator<clustermass>* _Al)
     {
-        return bgp(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedMoveClusterMasses(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe simplesimplepair* CopySimplePairs(simplesimplepair* _First, simplesimplepair* _Last, simplesimplepair* _Dest, std.allocator<simplesimplepair>* _Al)
     {
-        return bgr(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedMoveSimplePairs(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe std.basic_string<sbyte>* CopyStrings(std.basic_string<sbyte>* _First, std.basic_string<sbyte>* _Last, std.basic_string<sbyte>* _Dest, std.allocator<std.basic_string<sbyte>>* _Al)
     {
-        return bgt(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedMoveStrings(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag StringIteratorTag(std.basic_string<sbyte>* first, std.basic_string<sbyte>* last)
@@ -741,7 +744,7 @@ internal partial class Module1
 
     internal static unsafe datapoint* CopyDataPoints(datapoint* _First, datapoint* _Last, datapoint* _Dest, std.allocator<datapoint>* _Al)
     {
-        return bha(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedMoveDataPoints(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     /// <summary>
@@ -753,7 +756,7 @@ internal partial class Module1
 
     internal static unsafe framedata* CopyFrameData(framedata* _First, framedata* _Last, framedata* _Dest, std.allocator<framedata>* _Al)
     {
-        return bhd(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedMoveFrameData(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     /// <summary>
@@ -774,7 +777,7 @@ internal partial class Module1
                 // cleared in that case.
                 if (*(int*)frame != 0)
                 {
-                    bpq((std._Container_base0*)frame);
+                    OrphanAll((std._Container_base0*)frame);
                     byte* massEnd = (byte*)*(int*)(frame + 4);
                     byte* mass = (byte*)*(int*)frame;
                     while (mass != massEnd)
@@ -784,7 +787,7 @@ internal partial class Module1
                         byte* clusters = mass + 4;
                         if (*(int*)clusters != 0)
                         {
-                            bpq((std._Container_base0*)clusters);
+                            OrphanAll((std._Container_base0*)clusters);
                             byte* clusterEnd = (byte*)*(int*)(clusters + 4);
                             byte* item = (byte*)*(int*)clusters;
                             while (item != clusterEnd)
@@ -794,7 +797,7 @@ internal partial class Module1
                                 byte* members = item + 12;
                                 if (*(int*)members != 0)
                                 {
-                                    bpq((std._Container_base0*)members);
+                                    OrphanAll((std._Container_base0*)members);
                                     delete((void*)*(int*)members);
                                 }
                                 *(int*)members = 0;
@@ -824,12 +827,12 @@ internal partial class Module1
 
     internal static unsafe LCR* CopyLcrs(LCR* _First, LCR* _Last, LCR* _Dest, std.allocator<LCR>* _Al)
     {
-        return bhg(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedMoveLcrs(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe deathsimple* CopyDeathSimples(deathsimple* _First, deathsimple* _Last, deathsimple* _Dest, std.allocator<deathsimple>* _Al)
     {
-        return bhi(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedMoveDeathSimples(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag DeathSimpleIteratorTag(deathsimple* first, deathsimple* last)
@@ -839,7 +842,7 @@ internal partial class Module1
 
     /// <summary>
     /// Death records are 32 bytes apart. Only the leading part, which has the cluster-mass layout,
-    /// needs teardown through abk.
+    /// needs teardown through DestroyClusterMass.
     /// </summary>
     internal static unsafe void DestroyDeathSimples(deathsimple* _First, deathsimple* _Last, std.allocator<deathsimple>* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
@@ -849,7 +852,7 @@ internal partial class Module1
             {
                 // The cast works because the first part of a death record is laid out like a
                 // cluster mass.
-                abk((clustermass*)_First);
+                DestroyClusterMass((clustermass*)_First);
                 _First = (deathsimple*)((byte*)_First + 32);
             }
             while (_First != _Last);
@@ -858,7 +861,7 @@ internal partial class Module1
 
     internal static unsafe collision* CopyCollisions(collision* _First, collision* _Last, collision* _Dest, std.allocator<collision>* _Al)
     {
-        return bhl(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedMoveCollisions(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag CollisionIteratorTag(collision* first, collision* last)
@@ -868,7 +871,7 @@ internal partial class Module1
 
     internal static unsafe separation* CopySeparations(separation* _First, separation* _Last, separation* _Dest, std.allocator<separation>* _Al)
     {
-        return bho(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedMoveSeparations(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag SeparationIteratorTag(separation* first, separation* last)
@@ -878,7 +881,7 @@ internal partial class Module1
 
     internal static unsafe deathsimpleLCRpair* CopyDeathSimpleLcrPairs(deathsimpleLCRpair* _First, deathsimpleLCRpair* _Last, deathsimpleLCRpair* _Dest, std.allocator<deathsimpleLCRpair>* _Al)
     {
-        return bhr(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedMoveDeathSimpleLcrPairs(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag DeathSimpleLcrPairIteratorTag(deathsimpleLCRpair* first, deathsimpleLCRpair* last)
@@ -894,7 +897,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                abo(_Ptr, _Val);
+                CopySimplePair(_Ptr, _Val);
             }
             constructed = true;
         }
@@ -922,7 +925,7 @@ internal partial class Module1
                 *(int*)((byte*)_Ptr + 20) = 15;
                 *(int*)((byte*)_Ptr + 16) = 0;
                 *(sbyte*)_Ptr = 0;
-                xa(_Ptr, _Val, 0u, uint.MaxValue);
+                AssignString(_Ptr, _Val, 0u, uint.MaxValue);
             }
             constructed = true;
         }
@@ -993,7 +996,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                acx((std.vector<clustermass>*)_Ptr, (std.vector<clustermass>*)_Val);
+                CopyClusterMassVector((std.vector<clustermass>*)_Ptr, (std.vector<clustermass>*)_Val);
             }
             constructed = true;
         }
@@ -1014,7 +1017,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                zw(_Ptr, _Val);
+                CopyLcr(_Ptr, _Val);
             }
             constructed = true;
         }
@@ -1035,7 +1038,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                abr(_Ptr, _Val);
+                CopyDeathSimple(_Ptr, _Val);
             }
             constructed = true;
         }
@@ -1056,7 +1059,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                adh((std.vector<simplesimplepair>*)_Ptr, (std.vector<simplesimplepair>*)_Val);
+                CopySimplePairVector((std.vector<simplesimplepair>*)_Ptr, (std.vector<simplesimplepair>*)_Val);
             }
             constructed = true;
         }
@@ -1077,7 +1080,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                adh((std.vector<simplesimplepair>*)_Ptr, (std.vector<simplesimplepair>*)_Val);
+                CopySimplePairVector((std.vector<simplesimplepair>*)_Ptr, (std.vector<simplesimplepair>*)_Val);
             }
             constructed = true;
         }
@@ -1091,12 +1094,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Copies source into target through acx and returns target so the call can be chained.
+    /// Copies source into target through CopyClusterMassVector and returns target so the call can
+    /// be chained.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe framedata* CopyConstructFrameData(framedata* target, framedata* source)
     {
-        acx((std.vector<clustermass>*)target, (std.vector<clustermass>*)source);
+        CopyClusterMassVector((std.vector<clustermass>*)target, (std.vector<clustermass>*)source);
         return target;
     }
 

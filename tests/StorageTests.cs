@@ -75,7 +75,7 @@ public unsafe class StorageTests {
 		Assert.Equal((long)(copy + 56), (long)end);
 		Assert.NotEqual(*(int*)(source + 4), *(int*)(copy + 4));
 
-		Module1.aye((clustermass*)source, (clustermass*)(source + 56), null);
+		Module1.DestroyClusterMasses((clustermass*)source, (clustermass*)(source + 56), null);
 		AssertEmptyVector(source + 4);
 		Scribble(16, 4);
 		Scribble(72, 2);
@@ -96,7 +96,7 @@ public unsafe class StorageTests {
 		byte* moved = (byte*)Module1.@new(120);
 		int movedClusters = *(int*)copy;
 
-		Assert.Equal((long)(moved + 120), (long)Module1.axk((LCR*)copy, (LCR*)(copy + 120), (LCR*)moved));
+		Assert.Equal((long)(moved + 120), (long)Module1.MoveLcrRange((LCR*)copy, (LCR*)(copy + 120), (LCR*)moved));
 		AssertEmptyVector(copy);
 		Assert.Equal(movedClusters, *(int*)moved);
 		Assert.NotEqual(*(int*)source, movedClusters);
@@ -107,7 +107,7 @@ public unsafe class StorageTests {
 			Assert.Equal(source[i], moved[i]);
 		}
 
-		Module1.ayk((LCR*)moved, (LCR*)(moved + 120), null);
+		Module1.DestroyLcrs((LCR*)moved, (LCR*)(moved + 120), null);
 		AssertEmptyVector(moved);
 		AssertEmptyVector(moved + 20);
 		Scribble(16, 8);
@@ -155,10 +155,10 @@ public unsafe class StorageTests {
 
 		byte* part = (byte*)Module1.@new(28);
 		Text(part, "");
-		Module1.xa((std.basic_string<sbyte>*)part, (std.basic_string<sbyte>*)(source + 28), 2u, 4u);
+		Module1.AssignString((std.basic_string<sbyte>*)part, (std.basic_string<sbyte>*)(source + 28), 2u, 4u);
 		Assert.Equal("text", Read(part));
 
-		Module1.ayw((std.basic_string<sbyte>*)copy, (std.basic_string<sbyte>*)(copy + 56), null);
+		Module1.DestroyStrings((std.basic_string<sbyte>*)copy, (std.basic_string<sbyte>*)(copy + 56), null);
 		Assert.Equal("", Read(copy));
 		Assert.Equal("", Read(copy + 28));
 		Assert.Equal(15, *(int*)(copy + 48));
@@ -181,7 +181,7 @@ public unsafe class StorageTests {
 		byte* copy = (byte*)Module1.@new(32);
 
 		Module1.CopyFrameData((framedata*)source, (framedata*)(source + 32), (framedata*)copy, null);
-		Module1.aze((framedata*)source, (framedata*)(source + 32), null);
+		Module1.DestroyFrameData((framedata*)source, (framedata*)(source + 32), null);
 		AssertEmptyVector(source);
 		AssertEmptyVector(source + 16);
 		Scribble(28, 2);
@@ -201,15 +201,15 @@ public unsafe class StorageTests {
 		*(int*)&first = (int)ints;
 		*(int*)&last = (int)(ints + 5);
 		Assert.Equal((long)(ints + 10), (long)Module1.MoveInts(first, last, ints + 5, null));
-		Assert.Equal((long)(ints + 6), (long)Module1.awx(ints, ints + 5, ints + 1));
+		Assert.Equal((long)(ints + 6), (long)Module1.MoveIntRange(ints, ints + 5, ints + 1));
 		Assert.Equal(new[] { 1, 1, 2, 3, 4, 5, 2, 3, 4, 5 }, new[] { ints[0], ints[1], ints[2], ints[3], ints[4], ints[5], ints[6], ints[7], ints[8], ints[9] });
 
 		float* floats = (float*)Module1.@new(16);
 		floats[0] = 0.5f;
 		floats[1] = 1.5f;
 		floats[2] = 2.5f;
-		Assert.Equal((long)(floats + 2), (long)Module1.ayh(floats + 1, floats + 3, floats));
+		Assert.Equal((long)(floats + 2), (long)Module1.MoveFloatRange(floats + 1, floats + 3, floats));
 		Assert.Equal(new[] { 1.5f, 2.5f, 2.5f }, new[] { floats[0], floats[1], floats[2] });
-		Assert.Equal(0L, (long)Module1.awx(null, null, null));
+		Assert.Equal(0L, (long)Module1.MoveIntRange(null, null, null));
 	}
 }
