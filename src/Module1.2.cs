@@ -4,10 +4,9 @@ internal partial class Module1
 {
 	internal unsafe static point* VectorCopyPoints(std.vector<point>* self, std._Vector_const_iterator<point> _First, std._Vector_const_iterator<point> _Last, point* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
 		// The element handler is taken 12 bytes into the container, and every forwarding helper in
 		// this file assumes that offset. The tag picks the element-by-element overload.
-		return UninitializedCopyPoints(_First, _Last, _Ptr, (std.allocator<point>*)((byte*)self + 12), _Ok);
+		return UninitializedCopyPoints(_First, _Last, _Ptr, (std.allocator<point>*)((byte*)self + 12), default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static std.vector<point>* MovePointVector(std.vector<point>* _Arg)
@@ -17,8 +16,7 @@ internal partial class Module1
 
 	internal unsafe static point* VectorCopyPoints(std.vector<point>* self, point* _First, point* _Last, point* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedCopyPoints(_First, _Last, _Ptr, (std.allocator<point>*)((byte*)self + 12), _Ok);
+		return UninitializedCopyPoints(_First, _Last, _Ptr, (std.allocator<point>*)((byte*)self + 12), default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static point* AddressOfConstPoint(point* _Val)
@@ -28,22 +26,19 @@ internal partial class Module1
 
 	internal unsafe static cluster* VectorCopyClusters(std.vector<cluster>* self, std._Vector_const_iterator<cluster> _First, std._Vector_const_iterator<cluster> _Last, cluster* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedCopyClusters(_First, _Last, _Ptr, (std.allocator<cluster>*)((byte*)self + 12), _Ok);
+		return UninitializedCopyClusters(_First, _Last, _Ptr, (std.allocator<cluster>*)((byte*)self + 12), default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static cluster* CopyClusterRange(cluster* _First, cluster* _Last, cluster* _Dest)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
 		// Forwards to the tag overload, which copies cluster records from _First up to _Last into
 		// _Dest.
-		return CopyClusterRange(_First, _Last, _Dest, _Ok);
+		return CopyClusterRange(_First, _Last, _Dest, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static cluster* VectorCopyClusters(std.vector<cluster>* self, cluster* _First, cluster* _Last, cluster* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedCopyClusters(_First, _Last, _Ptr, (std.allocator<cluster>*)((byte*)self + 12), _Ok);
+		return UninitializedCopyClusters(_First, _Last, _Ptr, (std.allocator<cluster>*)((byte*)self + 12), default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static cluster* AddressOfCluster(cluster* _Val)
@@ -53,20 +48,17 @@ internal partial class Module1
 
 	internal unsafe static clustermass* VectorCopyClusterMasses(std.vector<clustermass>* self, std._Vector_const_iterator<clustermass> _First, std._Vector_const_iterator<clustermass> _Last, clustermass* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedCopyClusterMasses(_First, _Last, _Ptr, (std.allocator<clustermass>*)((byte*)self + 12), _Ok);
+		return UninitializedCopyClusterMasses(_First, _Last, _Ptr, (std.allocator<clustermass>*)((byte*)self + 12), default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static clustermass* MoveClusterMassRange(clustermass* _First, clustermass* _Last, clustermass* _Dest)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return MoveClusterMassRange(_First, _Last, _Dest, _Ok);
+		return MoveClusterMassRange(_First, _Last, _Dest, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static clustermass* VectorCopyClusterMasses(std.vector<clustermass>* self, clustermass* _First, clustermass* _Last, clustermass* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedCopyClusterMasses(_First, _Last, _Ptr, (std.allocator<clustermass>*)((byte*)self + 12), _Ok);
+		return UninitializedCopyClusterMasses(_First, _Last, _Ptr, (std.allocator<clustermass>*)((byte*)self + 12), default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static clustermass* AddressOfClusterMass(clustermass* _Val)
@@ -88,14 +80,12 @@ internal partial class Module1
 
 	internal unsafe static clustermass* CopyClusterMassRange(clustermass* _First, clustermass* _Last, clustermass* _Dest)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return CopyClusterMassRange(_First, _Last, _Dest, _Ok);
+		return CopyClusterMassRange(_First, _Last, _Dest, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static simplesimplepair* VectorCopySimplePairs(std.vector<simplesimplepair>* self, std._Vector_const_iterator<simplesimplepair> _First, std._Vector_const_iterator<simplesimplepair> _Last, simplesimplepair* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedCopySimplePairs(_First, _Last, _Ptr, (std.allocator<simplesimplepair>*)((byte*)self + 12), _Ok);
+		return UninitializedCopySimplePairs(_First, _Last, _Ptr, (std.allocator<simplesimplepair>*)((byte*)self + 12), default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static simplesimplepair* AddressOfSimplePair(simplesimplepair* _Val)
@@ -148,8 +138,7 @@ internal partial class Module1
 
 	internal unsafe static simplesimplepair* MoveSimplePairRange(simplesimplepair* _First, simplesimplepair* _Last, simplesimplepair* _Dest)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return MoveSimplePairRange(_First, _Last, _Dest, _Ok);
+		return MoveSimplePairRange(_First, _Last, _Dest, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static std.basic_string<sbyte>* AddressOfString(std.basic_string<sbyte>* _Val)
@@ -207,8 +196,7 @@ internal partial class Module1
 
 	internal unsafe static int* VectorCopyInts(std.vector<int>* self, std._Vector_const_iterator<int> _First, std._Vector_const_iterator<int> _Last, int* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedCopyInts(_First, _Last, _Ptr, (std.allocator<int>*)((byte*)self + 12), _Ok);
+		return UninitializedCopyInts(_First, _Last, _Ptr, (std.allocator<int>*)((byte*)self + 12), default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static int* AddressOfInt(int* _Val)
@@ -453,14 +441,12 @@ internal partial class Module1
 
 	internal unsafe static LCR* MoveLcrRange(LCR* _First, LCR* _Last, LCR* _Dest)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return MoveLcrRange(_First, _Last, _Dest, _Ok);
+		return MoveLcrRange(_First, _Last, _Dest, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static deathsimple* VectorCopyDeathSimples(std.vector<deathsimple>* self, std._Vector_const_iterator<deathsimple> _First, std._Vector_const_iterator<deathsimple> _Last, deathsimple* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedCopyDeathSimples(_First, _Last, _Ptr, (std.allocator<deathsimple>*)((byte*)self + 12), _Ok);
+		return UninitializedCopyDeathSimples(_First, _Last, _Ptr, (std.allocator<deathsimple>*)((byte*)self + 12), default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static deathsimple* AddressOfDeathSimple(deathsimple* _Val)
@@ -635,14 +621,12 @@ internal partial class Module1
 
 	internal unsafe static cluster* MoveClusterRange(cluster* _First, cluster* _Last, cluster* _Dest)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return CopyClusterRange(_First, _Last, _Dest, _Ok);
+		return CopyClusterRange(_First, _Last, _Dest, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static void DestroyClusters(cluster* _First, cluster* _Last, std.allocator<cluster>* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		DestroyClusters(_First, _Last, _Al, _Ok);
+		DestroyClusters(_First, _Last, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static void DestroyClusterMasses(clustermass* _First, clustermass* _Last, std.allocator<clustermass>* _Al)
@@ -719,34 +703,29 @@ internal partial class Module1
 
 	internal unsafe static point* VectorMovePoints(std.vector<point>* self, point* _First, point* _Last, point* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
 		// The extra 0 argument and the tag choose the overload of UninitializedMovePoints that
 		// takes the container's handler at offset 12.
-		return UninitializedMovePoints(_First, _Last, _Ptr, (std.allocator<point>*)((byte*)self + 12), 0, _Ok);
+		return UninitializedMovePoints(_First, _Last, _Ptr, (std.allocator<point>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static cluster* VectorMoveClusters(std.vector<cluster>* self, cluster* _First, cluster* _Last, cluster* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedMoveClusters(_First, _Last, _Ptr, (std.allocator<cluster>*)((byte*)self + 12), 0, _Ok);
+		return UninitializedMoveClusters(_First, _Last, _Ptr, (std.allocator<cluster>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static clustermass* VectorMoveClusterMasses(std.vector<clustermass>* self, clustermass* _First, clustermass* _Last, clustermass* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedMoveClusterMasses(_First, _Last, _Ptr, (std.allocator<clustermass>*)((byte*)self + 12), 0, _Ok);
+		return UninitializedMoveClusterMasses(_First, _Last, _Ptr, (std.allocator<clustermass>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static simplesimplepair* VectorMoveSimplePairs(std.vector<simplesimplepair>* self, simplesimplepair* _First, simplesimplepair* _Last, simplesimplepair* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedMoveSimplePairs(_First, _Last, _Ptr, (std.allocator<simplesimplepair>*)((byte*)self + 12), 0, _Ok);
+		return UninitializedMoveSimplePairs(_First, _Last, _Ptr, (std.allocator<simplesimplepair>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static std.basic_string<sbyte>* VectorMoveStrings(std.vector<std.basic_string<sbyte>>* self, std.basic_string<sbyte>* _First, std.basic_string<sbyte>* _Last, std.basic_string<sbyte>* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedMoveStrings(_First, _Last, _Ptr, (std.allocator<std.basic_string<sbyte>>*)((byte*)self + 12), 0, _Ok);
+		return UninitializedMoveStrings(_First, _Last, _Ptr, (std.allocator<std.basic_string<sbyte>>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static void DestroyStrings(std.basic_string<sbyte>* _First, std.basic_string<sbyte>* _Last, std.allocator<std.basic_string<sbyte>>* _Al)
@@ -794,8 +773,7 @@ internal partial class Module1
 
 	internal unsafe static datapoint* VectorMoveDataPoints(std.vector<datapoint>* self, datapoint* _First, datapoint* _Last, datapoint* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedMoveDataPoints(_First, _Last, _Ptr, (std.allocator<datapoint>*)((byte*)self + 12), 0, _Ok);
+		return UninitializedMoveDataPoints(_First, _Last, _Ptr, (std.allocator<datapoint>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static void DestroyDataPoints(datapoint* _First, datapoint* _Last, std.allocator<datapoint>* _Al)
@@ -804,26 +782,22 @@ internal partial class Module1
 
 	internal unsafe static framedata* VectorMoveFrameData(std.vector<framedata>* self, framedata* _First, framedata* _Last, framedata* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedMoveFrameData(_First, _Last, _Ptr, (std.allocator<framedata>*)((byte*)self + 12), 0, _Ok);
+		return UninitializedMoveFrameData(_First, _Last, _Ptr, (std.allocator<framedata>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static void DestroyFrameData(framedata* _First, framedata* _Last, std.allocator<framedata>* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		DestroyFrameData(_First, _Last, _Al, _Ok);
+		DestroyFrameData(_First, _Last, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static LCR* VectorMoveLcrs(std.vector<LCR>* self, LCR* _First, LCR* _Last, LCR* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedMoveLcrs(_First, _Last, _Ptr, (std.allocator<LCR>*)((byte*)self + 12), 0, _Ok);
+		return UninitializedMoveLcrs(_First, _Last, _Ptr, (std.allocator<LCR>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static deathsimple* VectorMoveDeathSimples(std.vector<deathsimple>* self, deathsimple* _First, deathsimple* _Last, deathsimple* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedMoveDeathSimples(_First, _Last, _Ptr, (std.allocator<deathsimple>*)((byte*)self + 12), 0, _Ok);
+		return UninitializedMoveDeathSimples(_First, _Last, _Ptr, (std.allocator<deathsimple>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static void DestroyDeathSimples(deathsimple* _First, deathsimple* _Last, std.allocator<deathsimple>* _Al)
@@ -844,38 +818,32 @@ internal partial class Module1
 
 	internal unsafe static collision* VectorMoveCollisions(std.vector<collision>* self, collision* _First, collision* _Last, collision* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedMoveCollisions(_First, _Last, _Ptr, (std.allocator<collision>*)((byte*)self + 12), 0, _Ok);
+		return UninitializedMoveCollisions(_First, _Last, _Ptr, (std.allocator<collision>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static void DestroyCollisions(collision* _First, collision* _Last, std.allocator<collision>* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		DestroyCollisions(_First, _Last, _Al, _Ok);
+		DestroyCollisions(_First, _Last, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static separation* VectorMoveSeparations(std.vector<separation>* self, separation* _First, separation* _Last, separation* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedMoveSeparations(_First, _Last, _Ptr, (std.allocator<separation>*)((byte*)self + 12), 0, _Ok);
+		return UninitializedMoveSeparations(_First, _Last, _Ptr, (std.allocator<separation>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static void DestroySeparations(separation* _First, separation* _Last, std.allocator<separation>* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		DestroySeparations(_First, _Last, _Al, _Ok);
+		DestroySeparations(_First, _Last, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static deathsimpleLCRpair* VectorMoveDeathSimpleLcrPairs(std.vector<deathsimpleLCRpair>* self, deathsimpleLCRpair* _First, deathsimpleLCRpair* _Last, deathsimpleLCRpair* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedMoveDeathSimpleLcrPairs(_First, _Last, _Ptr, (std.allocator<deathsimpleLCRpair>*)((byte*)self + 12), 0, _Ok);
+		return UninitializedMoveDeathSimpleLcrPairs(_First, _Last, _Ptr, (std.allocator<deathsimpleLCRpair>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static void DestroyDeathSimpleLcrPairs(deathsimpleLCRpair* _First, deathsimpleLCRpair* _Last, std.allocator<deathsimpleLCRpair>* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		DestroyDeathSimpleLcrPairs(_First, _Last, _Al, _Ok);
+		DestroyDeathSimpleLcrPairs(_First, _Last, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static void AllocatorConstructClusterMass(std.allocator<clustermass>* self, clustermass* _Ptr, clustermass* _Val)
@@ -1143,21 +1111,18 @@ internal partial class Module1
 
 	internal unsafe static point* UninitializedCopyPoints(std._Vector_const_iterator<point> _First, std._Vector_const_iterator<point> _Last, point* _Dest, std.allocator<point>* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedCopyPoints(_First, _Last, _Dest, _Al, _Ok);
+		return UninitializedCopyPoints(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static std._Nonscalar_ptr_iterator_tag PointIteratorTag(point* first, point* second)
 	{
 		// The tag carries no data. Only its type steers which overload is chosen.
-		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(std._Nonscalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static point* UninitializedCopyPoints(point* _First, point* _Last, point* _Dest, std.allocator<point>* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedCopyPoints(_First, _Last, _Dest, _Al, _Ok);
+		return UninitializedCopyPoints(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static point* UnwrapPoint(point* _Arg)
@@ -1172,20 +1137,17 @@ internal partial class Module1
 
 	internal unsafe static cluster* UninitializedCopyClusters(std._Vector_const_iterator<cluster> _First, std._Vector_const_iterator<cluster> _Last, cluster* _Dest, std.allocator<cluster>* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedCopyClusters(_First, _Last, _Dest, _Al, _Ok);
+		return UninitializedCopyClusters(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static std._Nonscalar_ptr_iterator_tag ClusterIteratorTag(cluster* first, cluster* second)
 	{
-		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(std._Nonscalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static cluster* UninitializedCopyClusters(cluster* _First, cluster* _Last, cluster* _Dest, std.allocator<cluster>* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedCopyClusters(_First, _Last, _Dest, _Al, _Ok);
+		return UninitializedCopyClusters(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static cluster* UnwrapCluster(cluster* _Arg)
@@ -1200,14 +1162,12 @@ internal partial class Module1
 
 	internal unsafe static clustermass* UninitializedCopyClusterMasses(std._Vector_const_iterator<clustermass> _First, std._Vector_const_iterator<clustermass> _Last, clustermass* _Dest, std.allocator<clustermass>* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag _Ok = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedCopyClusterMasses(_First, _Last, _Dest, _Al, _Ok);
+		return UninitializedCopyClusterMasses(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static std._Nonscalar_ptr_iterator_tag ClusterMassIteratorTag(clustermass* first, clustermass* second)
 	{
-		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(std._Nonscalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static void CopySimplePair(simplesimplepair* self, simplesimplepair* _Right)

@@ -92,7 +92,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConstructSimplePair(std.allocator<simplesimplepair>* allocator, simplesimplepair* _Ptr, simplesimplepair* _Val)
     {
-        simplesimplepair* target = _Ptr;
         bool constructed = false;
         // The flag is set only after construction returns. If CopySimplePair throws, the finally
         // block hands the target slot, which its caller owns, to the placement delete, which frees
@@ -109,7 +108,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target, target);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -173,7 +172,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConstructString(std.allocator<std.basic_string<sbyte>>* allocator, std.basic_string<sbyte>* _Ptr, std.basic_string<sbyte>* _Val)
     {
-        std.basic_string<sbyte>* target = _Ptr;
         bool constructed = false;
         try
         {
@@ -190,7 +188,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target, target);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -216,7 +214,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConstructInt(std.allocator<int>* allocator, int* _Ptr, int* _Val)
     {
-        int* target = _Ptr;
         bool constructed = false;
         try
         {
@@ -230,7 +227,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target, target);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -256,7 +253,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int* MoveIntRange(int* _First, int* _Last, int* _Dest, std._Scalar_ptr_iterator_tag tag)
     {
-        uint byteCount = (uint)((int)((byte*)_Last - (byte*)_First >> 2) * 4);
+        uint byteCount = (uint)(((byte*)_Last - (byte*)_First >> 2) * 4);
         memmove(_Dest, _First, byteCount);
         return (int*)((byte*)_Dest + byteCount);
     }
@@ -268,7 +265,6 @@ internal partial class Module1
 
     internal static unsafe void ConstructFloat(std.allocator<float>* allocator, float* _Ptr, float* _Val)
     {
-        float* target = _Ptr;
         bool constructed = false;
         try
         {
@@ -282,7 +278,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target, target);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -313,7 +309,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConstructFrameData(std.allocator<framedata>* allocator, framedata* _Ptr, framedata* _Val)
     {
-        framedata* target = _Ptr;
         bool constructed = false;
         try
         {
@@ -327,7 +322,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target, target);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -339,7 +334,6 @@ internal partial class Module1
 
     internal static unsafe void ConstructLcr(std.allocator<LCR>* allocator, LCR* _Ptr, LCR* _Val)
     {
-        LCR* target = _Ptr;
         bool constructed = false;
         try
         {
@@ -353,7 +347,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target, target);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -429,7 +423,6 @@ internal partial class Module1
 
     internal static unsafe void ConstructDeathSimple(std.allocator<deathsimple>* allocator, deathsimple* _Ptr, deathsimple* _Val)
     {
-        deathsimple* target = _Ptr;
         bool constructed = false;
         try
         {
@@ -443,7 +436,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target, target);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -460,7 +453,6 @@ internal partial class Module1
 
     internal static unsafe void ConstructCollision(std.allocator<collision>* allocator, collision* _Ptr, collision* _Val)
     {
-        collision* target = _Ptr;
         bool constructed = false;
         try
         {
@@ -474,7 +466,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target, target);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -491,7 +483,6 @@ internal partial class Module1
 
     internal static unsafe void ConstructSeparation(std.allocator<separation>* allocator, separation* _Ptr, separation* _Val)
     {
-        separation* target = _Ptr;
         bool constructed = false;
         try
         {
@@ -505,7 +496,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target, target);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -605,7 +596,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe float* MoveFloatRange(float* _First, float* _Last, float* _Dest, std._Scalar_ptr_iterator_tag tag)
     {
-        uint byteCount = (uint)((int)((byte*)_Last - (byte*)_First >> 2) * 4);
+        uint byteCount = (uint)(((byte*)_Last - (byte*)_First >> 2) * 4);
         memmove(_Dest, _First, byteCount);
         return (float*)((byte*)_Dest + byteCount);
     }
@@ -721,7 +712,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int* CopyInts(int* _First, int* _Last, int* _Dest, std.allocator<int>* _Al)
     {
-        uint byteCount = (uint)((int)((byte*)_Last - (byte*)_First >> 2) * 4);
+        uint byteCount = (uint)(((byte*)_Last - (byte*)_First >> 2) * 4);
         return (int*)((byte*)memmove(_Dest, _First, byteCount) + byteCount);
     }
 
@@ -731,7 +722,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe float* CopyFloats(float* _First, float* _Last, float* _Dest, std.allocator<float>* _Al)
     {
-        uint byteCount = (uint)((int)((byte*)_Last - (byte*)_First >> 2) * 4);
+        uint byteCount = (uint)(((byte*)_Last - (byte*)_First >> 2) * 4);
         return (float*)((byte*)memmove(_Dest, _First, byteCount) + byteCount);
     }
 
@@ -891,7 +882,6 @@ internal partial class Module1
 
     internal static unsafe void ConstructSimplePairInPlace(simplesimplepair* _Ptr, simplesimplepair* _Val)
     {
-        simplesimplepair* target = _Ptr;
         bool constructed = false;
         try
         {
@@ -905,7 +895,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target, target);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -916,7 +906,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConstructStringInPlace(std.basic_string<sbyte>* _Ptr, std.basic_string<sbyte>* _Val)
     {
-        std.basic_string<sbyte>* target = _Ptr;
         bool constructed = false;
         try
         {
@@ -933,14 +922,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target, target);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static unsafe void ConstructIntInPlace(int* _Ptr, int* _Val)
     {
-        int* target = _Ptr;
         bool constructed = false;
         try
         {
@@ -954,7 +942,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target, target);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -969,7 +957,6 @@ internal partial class Module1
 
     internal static unsafe void ConstructFloatInPlace(float* _Ptr, float* _Val)
     {
-        float* target = _Ptr;
         bool constructed = false;
         try
         {
@@ -983,14 +970,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target, target);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static unsafe void ConstructFrameDataInPlace(framedata* _Ptr, framedata* _Val)
     {
-        framedata* target = _Ptr;
         bool constructed = false;
         try
         {
@@ -1004,14 +990,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target, target);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static unsafe void ConstructLcrInPlace(LCR* _Ptr, LCR* _Val)
     {
-        LCR* target = _Ptr;
         bool constructed = false;
         try
         {
@@ -1025,14 +1010,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target, target);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static unsafe void ConstructDeathSimpleInPlace(deathsimple* _Ptr, deathsimple* _Val)
     {
-        deathsimple* target = _Ptr;
         bool constructed = false;
         try
         {
@@ -1046,14 +1030,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target, target);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static unsafe void ConstructCollisionInPlace(collision* _Ptr, collision* _Val)
     {
-        collision* target = _Ptr;
         bool constructed = false;
         try
         {
@@ -1067,14 +1050,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target, target);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static unsafe void ConstructSeparationInPlace(separation* _Ptr, separation* _Val)
     {
-        separation* target = _Ptr;
         bool constructed = false;
         try
         {
@@ -1088,7 +1070,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(target, target);
+                delete(_Ptr, _Ptr);
             }
         }
     }

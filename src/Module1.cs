@@ -69,8 +69,8 @@ internal partial class Module1 {
 	// lays the particles out on a grid, three floats (x, y, z) per particle
 	internal static unsafe void createCoordinates() {
 		int index = 0;
-		float halfWidth = (float)((float)dimx / 100.0);
-		float halfHeight = (float)((float)dimy / 100.0);
+		float halfWidth = (float)(dimx / 100.0);
+		float halfHeight = (float)(dimy / 100.0);
 		double xLimit = halfWidth - 0.01f;
 		double yLimit = halfHeight - 0.01f;
 		for (float x = -halfWidth; x < xLimit; x = x + 0.02f) {
