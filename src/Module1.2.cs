@@ -288,10 +288,10 @@ internal partial class Module1
 		// The byte span is rounded down to whole 4-byte ints. For example, a 10-byte span gives 10
 		// >> 2 = 2 ints, so 8 bytes are moved. memmove is used so the source and destination may
 		// overlap.
-		uint num = (uint)(((byte*)_Last - (byte*)_First >> 2) * 4);
-		memmove(_Dest, _First, num);
+		uint byteCount = (uint)(((byte*)_Last - (byte*)_First >> 2) * 4);
+		memmove(_Dest, _First, byteCount);
 		// Returns one past the last int written, which is where the next copy would continue.
-		return (int*)((byte*)_Dest + num);
+		return (int*)((byte*)_Dest + byteCount);
 	}
 
 	internal unsafe static float* AddressOfFloat(float* _Val)
@@ -656,29 +656,29 @@ internal partial class Module1
 	{
 		// Same whole-element byte count as in MoveIntRange, but for 4-byte floats. A 12-byte span
 		// moves 3 floats.
-		uint num = (uint)(((byte*)_Last - (byte*)_First >> 2) * 4);
-		memmove(_Dest, _First, num);
-		return (float*)((byte*)_Dest + num);
+		uint byteCount = (uint)(((byte*)_Last - (byte*)_First >> 2) * 4);
+		memmove(_Dest, _First, byteCount);
+		return (float*)((byte*)_Dest + byteCount);
 	}
 
 	internal unsafe static framedata* MoveFrameDataRange(framedata* _First, framedata* _Last, framedata* _Dest)
 	{
-		framedata* ptr = _First;
-		framedata* ptr2 = _Dest;
-		if (ptr != _Last)
+		framedata* source = _First;
+		framedata* target = _Dest;
+		if (source != _Last)
 		{
 			do
 			{
 				// Builds each destination framedata from its source with MoveClusterMassVector,
 				// both read as std.vector<clustermass>, stepping 16 bytes per record. The return
 				// value marks the end of the written range. An empty range returns _Dest unchanged.
-				MoveClusterMassVector((std.vector<clustermass>*)ptr2, (std.vector<clustermass>*)ptr);
-				ptr = (framedata*)((byte*)ptr + 16);
-				ptr2 = (framedata*)((byte*)ptr2 + 16);
+				MoveClusterMassVector((std.vector<clustermass>*)target, (std.vector<clustermass>*)source);
+				source = (framedata*)((byte*)source + 16);
+				target = (framedata*)((byte*)target + 16);
 			}
-			while (ptr != _Last);
+			while (source != _Last);
 		}
-		return ptr2;
+		return target;
 	}
 
 	internal unsafe static void DestroyLcrs(LCR* _First, LCR* _Last, std.allocator<LCR>* _Al)
@@ -756,15 +756,15 @@ internal partial class Module1
 	internal unsafe static int* VectorMoveInts(std.vector<int>* self, int* _First, int* _Last, int* _Ptr)
 	{
 		// Moves ints into _Ptr and returns the end of the copied block. memmove returns its
-		// destination, so adding num gives that end.
-		uint num = (uint)(((byte*)_Last - (byte*)_First >> 2) * 4);
-		return (int*)((byte*)memmove(_Ptr, _First, num) + num);
+		// destination, so adding byteCount gives that end.
+		uint byteCount = (uint)(((byte*)_Last - (byte*)_First >> 2) * 4);
+		return (int*)((byte*)memmove(_Ptr, _First, byteCount) + byteCount);
 	}
 
 	internal unsafe static float* VectorMoveFloats(std.vector<float>* self, float* _First, float* _Last, float* _Ptr)
 	{
-		uint num = (uint)(((byte*)_Last - (byte*)_First >> 2) * 4);
-		return (float*)((byte*)memmove(_Ptr, _First, num) + num);
+		uint byteCount = (uint)(((byte*)_Last - (byte*)_First >> 2) * 4);
+		return (float*)((byte*)memmove(_Ptr, _First, byteCount) + byteCount);
 	}
 
 	internal unsafe static void DestroyFloats(float* _First, float* _Last, std.allocator<float>* _Al)
@@ -1241,22 +1241,22 @@ internal partial class Module1
 
 	internal unsafe static void AssignString(std.basic_string<sbyte>* self, std.basic_string<sbyte>* _Right, uint _Roff, uint _Count)
 	{
-		uint num = *(uint*)((byte*)_Right + 16) - _Roff;
-		if (_Count < num)
+		uint length = *(uint*)((byte*)_Right + 16) - _Roff;
+		if (_Count < length)
 		{
-			num = _Count;
+			length = _Count;
 		}
 		byte* source = (16u <= *(uint*)((byte*)_Right + 20)) ? (byte*)*(int*)_Right : (byte*)_Right;
 		byte* target = (byte*)self;
-		if (16u <= num)
+		if (16u <= length)
 		{
-			target = (byte*)@new(num + 1);
+			target = (byte*)@new(length + 1);
 			*(int*)self = (int)target;
-			*(uint*)((byte*)self + 20) = num;
+			*(uint*)((byte*)self + 20) = length;
 		}
-		memmove(target, source + _Roff, num);
-		target[num] = 0;
-		*(uint*)((byte*)self + 16) = num;
+		memmove(target, source + _Roff, length);
+		target[length] = 0;
+		*(uint*)((byte*)self + 16) = length;
 	}
 
 	internal unsafe static cluster* CopyClusterRange(cluster* _First, cluster* _Last, cluster* _Dest, std._Nonscalar_ptr_iterator_tag tag)
