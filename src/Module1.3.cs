@@ -1087,17 +1087,17 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Reads the first-element pointer stored at offset 0 of the vector. An empty vector may yield
-    /// null.
+    /// Reads the element pointer stored at offset 0 of the iterator. An iterator into an empty
+    /// vector may yield null.
     /// </summary>
-    internal static unsafe int* GetIntVectorFirst(std._Vector_iterator<int>* vector)
+    internal static unsafe int* GetIntIteratorPointer(std._Vector_iterator<int>* iterator)
     {
-        return (int*)*(int*)vector;
+        return (int*)*(int*)iterator;
     }
 
-    internal static unsafe float* GetFloatVectorFirst(std._Vector_iterator<float>* vector)
+    internal static unsafe float* GetFloatIteratorPointer(std._Vector_iterator<float>* iterator)
     {
-        return (float*)*(int*)vector;
+        return (float*)*(int*)iterator;
     }
 
     /// <summary>
