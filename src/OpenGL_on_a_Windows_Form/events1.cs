@@ -1,3 +1,0 @@
-namespace OpenGL_on_a_Windows_Form {
-
-}
