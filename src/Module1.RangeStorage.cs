@@ -649,31 +649,31 @@ internal partial class Module1
 
     /// <summary>
     /// The 0 argument and the non-scalar tag select the element-by-element copy in
-    /// UninitializedMovePoints.
+    /// UninitializedCopyPoints.
     /// </summary>
     internal static unsafe point* CopyPoints(point* _First, point* _Last, point* _Dest, std.allocator<point>* _Al)
     {
-        return UninitializedMovePoints(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedCopyPoints(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe cluster* CopyClusters(cluster* _First, cluster* _Last, cluster* _Dest, std.allocator<cluster>* _Al)
     {
-        return UninitializedMoveClusters(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedCopyClusters(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe clustermass* CopyClusterMasses(clustermass* _First, clustermass* _Last, clustermass* _Dest, std.allocator<clustermass>* _Al)
     {
-        return UninitializedMoveClusterMasses(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedCopyClusterMasses(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe simplesimplepair* CopySimplePairs(simplesimplepair* _First, simplesimplepair* _Last, simplesimplepair* _Dest, std.allocator<simplesimplepair>* _Al)
     {
-        return UninitializedMoveSimplePairs(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedCopySimplePairs(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe std.basic_string<sbyte>* CopyStrings(std.basic_string<sbyte>* _First, std.basic_string<sbyte>* _Last, std.basic_string<sbyte>* _Dest, std.allocator<std.basic_string<sbyte>>* _Al)
     {
-        return UninitializedMoveStrings(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedCopyStrings(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag StringIteratorTag(std.basic_string<sbyte>* first, std.basic_string<sbyte>* last)
@@ -735,7 +735,7 @@ internal partial class Module1
 
     internal static unsafe datapoint* CopyDataPoints(datapoint* _First, datapoint* _Last, datapoint* _Dest, std.allocator<datapoint>* _Al)
     {
-        return UninitializedMoveDataPoints(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedCopyDataPoints(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     /// <summary>
@@ -747,7 +747,7 @@ internal partial class Module1
 
     internal static unsafe framedata* CopyFrameData(framedata* _First, framedata* _Last, framedata* _Dest, std.allocator<framedata>* _Al)
     {
-        return UninitializedMoveFrameData(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedCopyFrameData(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     /// <summary>
@@ -818,12 +818,12 @@ internal partial class Module1
 
     internal static unsafe LCR* CopyLcrs(LCR* _First, LCR* _Last, LCR* _Dest, std.allocator<LCR>* _Al)
     {
-        return UninitializedMoveLcrs(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedCopyLcrs(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe deathsimple* CopyDeathSimples(deathsimple* _First, deathsimple* _Last, deathsimple* _Dest, std.allocator<deathsimple>* _Al)
     {
-        return UninitializedMoveDeathSimples(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedCopyDeathSimples(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag DeathSimpleIteratorTag(deathsimple* first, deathsimple* last)
@@ -852,7 +852,7 @@ internal partial class Module1
 
     internal static unsafe collision* CopyCollisions(collision* _First, collision* _Last, collision* _Dest, std.allocator<collision>* _Al)
     {
-        return UninitializedMoveCollisions(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedCopyCollisions(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag CollisionIteratorTag(collision* first, collision* last)
@@ -862,7 +862,7 @@ internal partial class Module1
 
     internal static unsafe separation* CopySeparations(separation* _First, separation* _Last, separation* _Dest, std.allocator<separation>* _Al)
     {
-        return UninitializedMoveSeparations(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedCopySeparations(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag SeparationIteratorTag(separation* first, separation* last)
@@ -872,7 +872,7 @@ internal partial class Module1
 
     internal static unsafe deathsimpleLCRpair* CopyDeathSimpleLcrPairs(deathsimpleLCRpair* _First, deathsimpleLCRpair* _Last, deathsimpleLCRpair* _Dest, std.allocator<deathsimpleLCRpair>* _Al)
     {
-        return UninitializedMoveDeathSimpleLcrPairs(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedCopyDeathSimpleLcrPairs(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag DeathSimpleLcrPairIteratorTag(deathsimpleLCRpair* first, deathsimpleLCRpair* last)

@@ -703,29 +703,29 @@ internal partial class Module1
 
 	internal unsafe static point* VectorMovePoints(std.vector<point>* self, point* _First, point* _Last, point* _Ptr)
 	{
-		// The extra 0 argument and the tag choose the overload of UninitializedMovePoints that
+		// The extra 0 argument and the tag choose the overload of UninitializedCopyPoints that
 		// takes the container's handler at offset 12.
-		return UninitializedMovePoints(_First, _Last, _Ptr, (std.allocator<point>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
+		return UninitializedCopyPoints(_First, _Last, _Ptr, (std.allocator<point>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static cluster* VectorMoveClusters(std.vector<cluster>* self, cluster* _First, cluster* _Last, cluster* _Ptr)
 	{
-		return UninitializedMoveClusters(_First, _Last, _Ptr, (std.allocator<cluster>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
+		return UninitializedCopyClusters(_First, _Last, _Ptr, (std.allocator<cluster>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static clustermass* VectorMoveClusterMasses(std.vector<clustermass>* self, clustermass* _First, clustermass* _Last, clustermass* _Ptr)
 	{
-		return UninitializedMoveClusterMasses(_First, _Last, _Ptr, (std.allocator<clustermass>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
+		return UninitializedCopyClusterMasses(_First, _Last, _Ptr, (std.allocator<clustermass>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static simplesimplepair* VectorMoveSimplePairs(std.vector<simplesimplepair>* self, simplesimplepair* _First, simplesimplepair* _Last, simplesimplepair* _Ptr)
 	{
-		return UninitializedMoveSimplePairs(_First, _Last, _Ptr, (std.allocator<simplesimplepair>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
+		return UninitializedCopySimplePairs(_First, _Last, _Ptr, (std.allocator<simplesimplepair>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static std.basic_string<sbyte>* VectorMoveStrings(std.vector<std.basic_string<sbyte>>* self, std.basic_string<sbyte>* _First, std.basic_string<sbyte>* _Last, std.basic_string<sbyte>* _Ptr)
 	{
-		return UninitializedMoveStrings(_First, _Last, _Ptr, (std.allocator<std.basic_string<sbyte>>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
+		return UninitializedCopyStrings(_First, _Last, _Ptr, (std.allocator<std.basic_string<sbyte>>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static void DestroyStrings(std.basic_string<sbyte>* _First, std.basic_string<sbyte>* _Last, std.allocator<std.basic_string<sbyte>>* _Al)
@@ -773,7 +773,7 @@ internal partial class Module1
 
 	internal unsafe static datapoint* VectorMoveDataPoints(std.vector<datapoint>* self, datapoint* _First, datapoint* _Last, datapoint* _Ptr)
 	{
-		return UninitializedMoveDataPoints(_First, _Last, _Ptr, (std.allocator<datapoint>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
+		return UninitializedCopyDataPoints(_First, _Last, _Ptr, (std.allocator<datapoint>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static void DestroyDataPoints(datapoint* _First, datapoint* _Last, std.allocator<datapoint>* _Al)
@@ -782,7 +782,7 @@ internal partial class Module1
 
 	internal unsafe static framedata* VectorMoveFrameData(std.vector<framedata>* self, framedata* _First, framedata* _Last, framedata* _Ptr)
 	{
-		return UninitializedMoveFrameData(_First, _Last, _Ptr, (std.allocator<framedata>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
+		return UninitializedCopyFrameData(_First, _Last, _Ptr, (std.allocator<framedata>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static void DestroyFrameData(framedata* _First, framedata* _Last, std.allocator<framedata>* _Al)
@@ -792,12 +792,12 @@ internal partial class Module1
 
 	internal unsafe static LCR* VectorMoveLcrs(std.vector<LCR>* self, LCR* _First, LCR* _Last, LCR* _Ptr)
 	{
-		return UninitializedMoveLcrs(_First, _Last, _Ptr, (std.allocator<LCR>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
+		return UninitializedCopyLcrs(_First, _Last, _Ptr, (std.allocator<LCR>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static deathsimple* VectorMoveDeathSimples(std.vector<deathsimple>* self, deathsimple* _First, deathsimple* _Last, deathsimple* _Ptr)
 	{
-		return UninitializedMoveDeathSimples(_First, _Last, _Ptr, (std.allocator<deathsimple>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
+		return UninitializedCopyDeathSimples(_First, _Last, _Ptr, (std.allocator<deathsimple>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static void DestroyDeathSimples(deathsimple* _First, deathsimple* _Last, std.allocator<deathsimple>* _Al)
@@ -818,7 +818,7 @@ internal partial class Module1
 
 	internal unsafe static collision* VectorMoveCollisions(std.vector<collision>* self, collision* _First, collision* _Last, collision* _Ptr)
 	{
-		return UninitializedMoveCollisions(_First, _Last, _Ptr, (std.allocator<collision>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
+		return UninitializedCopyCollisions(_First, _Last, _Ptr, (std.allocator<collision>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static void DestroyCollisions(collision* _First, collision* _Last, std.allocator<collision>* _Al)
@@ -828,7 +828,7 @@ internal partial class Module1
 
 	internal unsafe static separation* VectorMoveSeparations(std.vector<separation>* self, separation* _First, separation* _Last, separation* _Ptr)
 	{
-		return UninitializedMoveSeparations(_First, _Last, _Ptr, (std.allocator<separation>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
+		return UninitializedCopySeparations(_First, _Last, _Ptr, (std.allocator<separation>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static void DestroySeparations(separation* _First, separation* _Last, std.allocator<separation>* _Al)
@@ -838,7 +838,7 @@ internal partial class Module1
 
 	internal unsafe static deathsimpleLCRpair* VectorMoveDeathSimpleLcrPairs(std.vector<deathsimpleLCRpair>* self, deathsimpleLCRpair* _First, deathsimpleLCRpair* _Last, deathsimpleLCRpair* _Ptr)
 	{
-		return UninitializedMoveDeathSimpleLcrPairs(_First, _Last, _Ptr, (std.allocator<deathsimpleLCRpair>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
+		return UninitializedCopyDeathSimpleLcrPairs(_First, _Last, _Ptr, (std.allocator<deathsimpleLCRpair>*)((byte*)self + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static void DestroyDeathSimpleLcrPairs(deathsimpleLCRpair* _First, deathsimpleLCRpair* _Last, std.allocator<deathsimpleLCRpair>* _Al)
@@ -1370,7 +1370,7 @@ internal partial class Module1
 
 	internal unsafe static simplesimplepair* UninitializedCopySimplePairs(std._Vector_const_iterator<simplesimplepair> _First, std._Vector_const_iterator<simplesimplepair> _Last, simplesimplepair* _Dest, std.allocator<simplesimplepair>* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
-		return UninitializedMoveSimplePairs((simplesimplepair*)*(int*)&_First, (simplesimplepair*)*(int*)&_Last, _Dest, _Al, 0, tag);
+		return UninitializedCopySimplePairs((simplesimplepair*)*(int*)&_First, (simplesimplepair*)*(int*)&_Last, _Dest, _Al, 0, tag);
 	}
 
 	internal unsafe static int* UninitializedCopyInts(std._Vector_const_iterator<int> _First, std._Vector_const_iterator<int> _Last, int* _Dest, std.allocator<int>* _Al, std._Nonscalar_ptr_iterator_tag tag)
@@ -1380,25 +1380,25 @@ internal partial class Module1
 
 	internal unsafe static deathsimple* UninitializedCopyDeathSimples(std._Vector_const_iterator<deathsimple> _First, std._Vector_const_iterator<deathsimple> _Last, deathsimple* _Dest, std.allocator<deathsimple>* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
-		return UninitializedMoveDeathSimples((deathsimple*)*(int*)&_First, (deathsimple*)*(int*)&_Last, _Dest, _Al, 0, tag);
+		return UninitializedCopyDeathSimples((deathsimple*)*(int*)&_First, (deathsimple*)*(int*)&_Last, _Dest, _Al, 0, tag);
 	}
 
-	internal unsafe static point* UninitializedMovePoints(point* _First, point* _Last, point* _Dest, std.allocator<point>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static point* UninitializedCopyPoints(point* _First, point* _Last, point* _Dest, std.allocator<point>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		return UninitializedCopyPoints(_First, _Last, _Dest, _Al, tag);
 	}
 
-	internal unsafe static cluster* UninitializedMoveClusters(cluster* _First, cluster* _Last, cluster* _Dest, std.allocator<cluster>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static cluster* UninitializedCopyClusters(cluster* _First, cluster* _Last, cluster* _Dest, std.allocator<cluster>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		return CopyClusterRange(_First, _Last, _Dest, tag);
 	}
 
-	internal unsafe static clustermass* UninitializedMoveClusterMasses(clustermass* _First, clustermass* _Last, clustermass* _Dest, std.allocator<clustermass>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static clustermass* UninitializedCopyClusterMasses(clustermass* _First, clustermass* _Last, clustermass* _Dest, std.allocator<clustermass>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		return UninitializedCopyClusterMasses(_First, _Last, _Dest, _Al, tag);
 	}
 
-	internal unsafe static simplesimplepair* UninitializedMoveSimplePairs(simplesimplepair* _First, simplesimplepair* _Last, simplesimplepair* _Dest, std.allocator<simplesimplepair>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static simplesimplepair* UninitializedCopySimplePairs(simplesimplepair* _First, simplesimplepair* _Last, simplesimplepair* _Dest, std.allocator<simplesimplepair>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{
@@ -1407,7 +1407,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static std.basic_string<sbyte>* UninitializedMoveStrings(std.basic_string<sbyte>* _First, std.basic_string<sbyte>* _Last, std.basic_string<sbyte>* _Dest, std.allocator<std.basic_string<sbyte>>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static std.basic_string<sbyte>* UninitializedCopyStrings(std.basic_string<sbyte>* _First, std.basic_string<sbyte>* _Last, std.basic_string<sbyte>* _Dest, std.allocator<std.basic_string<sbyte>>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{
@@ -1416,7 +1416,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static datapoint* UninitializedMoveDataPoints(datapoint* _First, datapoint* _Last, datapoint* _Dest, std.allocator<datapoint>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static datapoint* UninitializedCopyDataPoints(datapoint* _First, datapoint* _Last, datapoint* _Dest, std.allocator<datapoint>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{
@@ -1425,7 +1425,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static framedata* UninitializedMoveFrameData(framedata* _First, framedata* _Last, framedata* _Dest, std.allocator<framedata>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static framedata* UninitializedCopyFrameData(framedata* _First, framedata* _Last, framedata* _Dest, std.allocator<framedata>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{
@@ -1434,7 +1434,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static LCR* UninitializedMoveLcrs(LCR* _First, LCR* _Last, LCR* _Dest, std.allocator<LCR>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static LCR* UninitializedCopyLcrs(LCR* _First, LCR* _Last, LCR* _Dest, std.allocator<LCR>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{
@@ -1443,7 +1443,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static deathsimple* UninitializedMoveDeathSimples(deathsimple* _First, deathsimple* _Last, deathsimple* _Dest, std.allocator<deathsimple>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static deathsimple* UninitializedCopyDeathSimples(deathsimple* _First, deathsimple* _Last, deathsimple* _Dest, std.allocator<deathsimple>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{
@@ -1452,7 +1452,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static collision* UninitializedMoveCollisions(collision* _First, collision* _Last, collision* _Dest, std.allocator<collision>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static collision* UninitializedCopyCollisions(collision* _First, collision* _Last, collision* _Dest, std.allocator<collision>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{
@@ -1461,7 +1461,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static separation* UninitializedMoveSeparations(separation* _First, separation* _Last, separation* _Dest, std.allocator<separation>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static separation* UninitializedCopySeparations(separation* _First, separation* _Last, separation* _Dest, std.allocator<separation>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{
@@ -1470,7 +1470,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static deathsimpleLCRpair* UninitializedMoveDeathSimpleLcrPairs(deathsimpleLCRpair* _First, deathsimpleLCRpair* _Last, deathsimpleLCRpair* _Dest, std.allocator<deathsimpleLCRpair>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static deathsimpleLCRpair* UninitializedCopyDeathSimpleLcrPairs(deathsimpleLCRpair* _First, deathsimpleLCRpair* _Last, deathsimpleLCRpair* _Dest, std.allocator<deathsimpleLCRpair>* _Al, int __formal, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{
